@@ -1,0 +1,11 @@
+namespace Devart.SytaTor
+{
+    /// <summary>
+    /// Index over a column collection, with Unique read-only.
+    /// </summary>
+    public interface IDbIndex : IDbObject, IDependencySortProvider
+    {
+        IDbObjectCollection Columns { get; }
+        bool Unique { get; }
+    }
+}

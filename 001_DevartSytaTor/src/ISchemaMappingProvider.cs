@@ -1,0 +1,7 @@
+namespace Devart.SytaTor
+{
+    public interface ISchemaMappingProvider
+    {
+        ISchemaMapping SchemaMapping {get;set;}
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using Devart.Shell;
+
+namespace Devart.SytaTor
+{
+    public interface IScriptLocation: ILocation
+    {
+        TextSpan Span { get; }
+    }
+}

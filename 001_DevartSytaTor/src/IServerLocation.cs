@@ -1,0 +1,9 @@
+using Devart.Shell;
+
+namespace Devart.SytaTor
+{
+    public interface IServerLocation: ILocation
+    {
+        IDataConnectionSupport Connection { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Devart.SytaTor
+{
+    public interface ISourceObject: IDbObjectModel, ICloneable
+    {
+        string DefinitionText { get; }
+    }
+}

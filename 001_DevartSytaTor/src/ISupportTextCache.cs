@@ -1,0 +1,7 @@
+namespace Devart.SytaTor
+{
+    public interface ISupportTextCache
+    {
+        void SetTextCache(ITextCache textCache);
+    }
+}

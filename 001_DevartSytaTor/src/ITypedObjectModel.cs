@@ -1,0 +1,9 @@
+using System;
+
+namespace Devart.SytaTor
+{
+    public interface ITypedObjectModel : IDbObjectModel, ICloneable
+    {
+        IDbObjectReference DataType { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Devart.SytaTor
+{
+	public interface IUnaryOperation : IExpression
+	{
+		IExpression Operand { get; }
+		string Operator { get; }
+	}
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Text;
+
+namespace Devart.SqlBackupReader
+{
+    internal static partial class CollationHelper
+    {
+        /// <summary>
+        /// Maps numeric collation identifiers to names; shared across all callers.
+        /// </summary>
+        private static Dictionary<int, string> collationNames;
+        /// <summary>
+        /// Shared encoding for decoding stored text, held per class.
+        /// </summary>
+        private static Encoding encoding;
+    }
+}
