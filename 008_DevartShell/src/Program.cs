@@ -48,6 +48,7 @@ namespace Devart.Shell
 		private void Run()
 		{
 			cmdLine = new CommandLine('/');
+			cmdLine.IsTreatFirstArgumentAsMain = false;
 			// Environment.CommandLine still contains the executable path, which Parse strips off.
 			// Everything after it becomes options.
 			cmdLine.Parse(Environment.CommandLine);

@@ -599,6 +599,23 @@ namespace Devart.Shell
     }
 
     /// <summary>
+    /// Gets the list of parameters of the option which found by specified name.
+    /// </summary>
+    /// <param name="optionName">Option name for search in the number of command line options.</param>
+    /// <returns>The list of parameters of option or <b>null</b> if option does not found.</returns>
+    public IList<string> GetOptionParameters(string optionName)
+    {
+      ICommandLineOption option = GetOption(optionName);
+      if (option == null)
+        return null;
+
+      List<string> parameters = new List<string>();
+      foreach (ICommandLineOption attribute in option.Attributes)
+        parameters.Add(attribute.Value);
+      return parameters;
+    }
+
+    /// <summary>
     /// Adds quotes to string if it has separator symbols and doubles quotes in string if it exists.
     /// </summary>
     /// <param name="argument">An original command-line argument.</param>
