@@ -67,6 +67,9 @@ namespace Kent.Elsania.Gauntlet.MSBuild.UnitTest.Tasks
     {
       var templateFile = GetTempFile("");
       var taskItemMock = new Mock<ITaskItem>();
+      // Catch-all for any other metadata key; Moq matches the most recently set expectation first,
+      // so this comes before the specific keys it would otherwise shadow.
+      taskItemMock.Expect(x => x.GetMetadata(It.IsAny<string>())).Returns(null as string);
       taskItemMock.Expect(x => x.GetMetadata("OutputFile")).Returns("Output.txt").Verifiable();
       taskItemMock.Expect(x => x.GetMetadata("TemplateFile")).Returns(templateFile.FullName).Verifiable();
       taskItemMock.Expect(x => x.GetMetadata("InputTranslator")).Returns(typeof(StubInputTranslator).AssemblyQualifiedName).Verifiable();
@@ -75,9 +78,6 @@ namespace Kent.Elsania.Gauntlet.MSBuild.UnitTest.Tasks
       // ForceRegeneration overriding it.
       taskItemMock.Expect(x => x.GetMetadata("RegenerationPolicy")).Returns(typeof(SkipRegenerationPolicy).AssemblyQualifiedName).Verifiable();
       taskItemMock.Expect(x => x.ItemSpec).Returns("Input.txt").Verifiable();
-      // Catch-all for any other metadata key; Moq matches the most recently set expectation first,
-      // so this stays after the specific keys it would otherwise shadow.
-      taskItemMock.Expect(x => x.GetMetadata(It.IsAny<string>())).Returns(null as string);
 
       _generateItems.ForceRegeneration = true;
       _generateItems.InputFiles = new[] { taskItemMock.Object };
@@ -91,11 +91,11 @@ namespace Kent.Elsania.Gauntlet.MSBuild.UnitTest.Tasks
     {
       var templateFile = GetTempFile("");
       var taskItemMock = new Mock<ITaskItem>();
+      taskItemMock.Expect(x => x.GetMetadata(It.IsAny<string>())).Returns(null as string);
       taskItemMock.Expect(x => x.GetMetadata("OutputFile")).Returns("Output.txt").Verifiable();
       taskItemMock.Expect(x => x.GetMetadata("TemplateFile")).Returns(templateFile.FullName).Verifiable();
       taskItemMock.Expect(x => x.GetMetadata("InputTranslator")).Returns(typeof(StubInputTranslator).AssemblyQualifiedName).Verifiable();
       taskItemMock.Expect(x => x.GetMetadata("OutputGenerator")).Returns(typeof(StubOutputGenerator).AssemblyQualifiedName).Verifiable();
-      taskItemMock.Expect(x => x.GetMetadata(It.IsAny<string>())).Returns(null as string);
       taskItemMock.Expect(x => x.ItemSpec).Returns("Input.txt").Verifiable();
 
       _generateItems.InputFiles = new[] { taskItemMock.Object };

@@ -1,0 +1,7 @@
+namespace Kent.Elsania.Gauntlet
+{
+  public interface IInputTranslator
+  {
+    void Translate(Context context);
+  }
+}

@@ -1,0 +1,7 @@
+namespace Kent.Elsania.Gauntlet
+{
+  public interface IOutputGenerator
+  {
+    void Generate(Context context);
+  }
+}

@@ -1,0 +1,7 @@
+namespace Kent.Elsania.Gauntlet
+{
+  public interface IRegenerationPolicy
+  {
+    bool ShouldRegenerate(Context context);
+  }
+}

@@ -1,0 +1,10 @@
+namespace Kent.Elsania.Gauntlet.RegenerationPolicies
+{
+  public sealed class ForcedRegenerationPolicy : IRegenerationPolicy
+  {
+    public bool ShouldRegenerate(Context context)
+    {
+      return true;
+    }
+  }
+}
