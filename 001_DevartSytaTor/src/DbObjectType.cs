@@ -495,8 +495,8 @@ namespace Devart.SytaTor
 		}
 
 		/// <summary>
-		/// The complement covers only the words the BitSet holds. How it handles words beyond the
-		/// operand's length depends on BitSet.
+		/// The complement covers every word, also those beyond the operand's length, so
+		/// mask &amp; ~type clears only the bits of type.
 		/// </summary>
 		public static DbObjectType operator ~(DbObjectType op1)
 		{

@@ -1,0 +1,8 @@
+namespace Devart.SytaTor.Data
+{
+  public enum MonitorTracePoint
+  {
+    Before,
+    After
+  }
+}
