@@ -204,11 +204,10 @@ namespace Devart.SytaTor.Integration
 
         private void UpdateCurrentDatabase()
         {
-            if (!string.IsNullOrEmpty(CheckCurrentConnection()))
+            string connection = CheckCurrentConnection();
+            if (!string.IsNullOrEmpty(connection))
             {
-                // This builder starts empty, so the Initial Catalog lookup finds nothing and the
-                // database is set to null.
-                var cst = new DbConnectionStringBuilder();
+                var cst = new DbConnectionStringBuilder { ConnectionString = connection };
                 object value;
                 cst.TryGetValue("Initial Catalog", out value);
                 SetDatabaseName(value as string, true);

@@ -251,7 +251,7 @@ namespace Devart.SytaTor.Integration
                 {
                     Window serverExplorerWindow = Dte.Windows.Item("{74946827-37A0-11D2-A273-00C04F8EF4FF}");
                     IntPtr treeView = serverExplorerWindow.LinkedWindowFrame != null
-                        ? new IntPtr(serverExplorerWindow.LinkedWindowFrame.HWnd)
+                        ? serverExplorerWindow.LinkedWindowFrame.HWnd
                         : IntPtr.Zero;
                     if (treeView != IntPtr.Zero)
                     {

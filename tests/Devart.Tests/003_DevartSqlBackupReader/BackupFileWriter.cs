@@ -23,6 +23,13 @@ namespace Devart.Tests.SqlBackupReader
     public int FamilySequenceNumber = 1;
     public int PageCount = 10;
     public bool WriteBootPage = true;
+
+    /// <summary>
+    /// When set, the pages of the data block (page 9 of them the boot page), and the size of the
+    /// database file in pages.
+    /// </summary>
+    public byte[][] Pages;
+    public int FilePageCount;
   }
 
   /// <summary>
@@ -46,8 +53,9 @@ namespace Devart.Tests.SqlBackupReader
         WriteBlock(w, "MSCI", 0, (Action<BinaryWriter>)null, "MQCI", ScinRecord(backup));
         WriteBlock(w, "MSDA", 0, (Action<BinaryWriter>)null, "MQDA", PageData(backup));
         byte[] scin = ScinRecord(backup);
-        byte[] dataFile = SfinRecord(1, 1, backup.PageCount, backup.DatabaseName, "C:\\Data\\" + backup.DatabaseName + ".mdf");
-        byte[] logFile = SfinRecord(2, 2, 8, backup.DatabaseName + "_log", "C:\\Data\\" + backup.DatabaseName + "_log.ldf");
+        int pageCount = backup.Pages != null ? backup.Pages.Length : backup.PageCount;
+        byte[] dataFile = SfinRecord(1, 1, backup.Pages != null ? backup.FilePageCount : pageCount, pageCount, backup.DatabaseName, "C:\\Data\\" + backup.DatabaseName + ".mdf");
+        byte[] logFile = SfinRecord(2, 2, 8, 8, backup.DatabaseName + "_log", "C:\\Data\\" + backup.DatabaseName + "_log.ldf");
         WriteBlock(w, "MSLS", 0, (Action<BinaryWriter>)null, "MQCI", Concat(scin, dataFile, logFile));
         File.WriteAllBytes(path, stream.ToArray());
       }
@@ -140,7 +148,8 @@ namespace Devart.Tests.SqlBackupReader
       return s.ToArray();
     }
 
-    private static byte[] SfinRecord(uint fileNumber, byte fileType, int pageCount, string logicalName, string physicalName)
+    private static byte[] SfinRecord(uint fileNumber, byte fileType, int pageCount, int backedUpPageCount,
+      string logicalName, string physicalName)
     {
       const int fixedSize = 8 + 25;
       byte[] logical = Encoding.Unicode.GetBytes(logicalName);
@@ -152,7 +161,7 @@ namespace Devart.Tests.SqlBackupReader
       w.Write(fileNumber);
       w.Write(fileType);
       w.Write((ulong)pageCount * PageSize);
-      w.Write((uint)pageCount);
+      w.Write((uint)backedUpPageCount);
       w.Write((ushort)logical.Length); w.Write((ushort)fixedSize);
       w.Write((ushort)physical.Length); w.Write((ushort)(fixedSize + logical.Length));
       w.Write(logical);
@@ -166,6 +175,14 @@ namespace Devart.Tests.SqlBackupReader
     /// </summary>
     private static byte[] PageData(SampleBackup backup)
     {
+      if (backup.Pages != null)
+      {
+        var pages = new MemoryStream();
+        pages.Write(new byte[2], 0, 2);
+        foreach (byte[] page in backup.Pages)
+          pages.Write(page, 0, page.Length);
+        return pages.ToArray();
+      }
       var data = new byte[2 + backup.PageCount * PageSize];
       for (int page = 0; page < backup.PageCount; page++)
       {
@@ -185,7 +202,7 @@ namespace Devart.Tests.SqlBackupReader
       return data;
     }
 
-    private static byte[] BootRecord(SampleBackup backup)
+    internal static byte[] BootRecord(SampleBackup backup)
     {
       var s = new MemoryStream();
       var w = new BinaryWriter(s);

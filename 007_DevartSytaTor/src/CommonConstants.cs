@@ -1,0 +1,6 @@
+namespace Devart.SytaTor
+{
+	public class CommonConstants
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace VaultClientOperationsLib
+{
+	/// <summary>
+	/// One progress message handed to NewMessageEventHandler.
+	/// </summary>
+	public class ProgressMessage
+	{
+	}
+}
