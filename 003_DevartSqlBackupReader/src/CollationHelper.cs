@@ -9,9 +9,5 @@ namespace Devart.SqlBackupReader
         /// Maps numeric collation identifiers to names; shared across all callers.
         /// </summary>
         private static Dictionary<int, string> collationNames;
-        /// <summary>
-        /// Shared encoding for decoding stored text, held per class.
-        /// </summary>
-        private static Encoding encoding;
     }
 }

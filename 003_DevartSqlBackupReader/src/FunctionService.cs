@@ -440,7 +440,7 @@ namespace Devart.SqlBackupReader
       idxCmd = null; 
       ccCmd = null;
 
-      base.Dispose();
+      base.Dispose(disposing);
     }
 
     private object GetValue(SQLiteCommand cmd)
@@ -566,7 +566,7 @@ namespace Devart.SqlBackupReader
 
       cmd = null;
 
-      base.Dispose();
+      base.Dispose(disposing);
     }
 
     private SQLiteCommand GetCommand(System.Data.IDbConnection connection)

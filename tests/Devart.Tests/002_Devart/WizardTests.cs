@@ -184,6 +184,7 @@ namespace Devart.Tests.Wizards
           busy = true;
           try
           {
+            Console.Error.WriteLine("tick " + queue.Count + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + x.Visible)));
             if (queue.Count > 0 && queue.Peek()(form))
               queue.Dequeue();
             else if (DateTime.Now > deadline)

@@ -48,16 +48,18 @@ namespace Devart.Tests.SqlBackupReader
       return rows;
     }
 
-    [Fact]
-    public void FullSetOpensAndReadsTableRows()
+    [Theory]
+    [InlineData(0x0B000BB8u, "11.00.3000")]
+    [InlineData(0x0D0007D0u, "13.00.2000")]
+    public void FullSetOpensAndReadsTableRows(uint serverVersion, string versionText)
     {
       var database = new SampleDatabaseWriter();
-      SqlBackupSet set = WriteAndList(Path.Combine(folder, "full.bak"), new SampleBackup(), database);
+      SqlBackupSet set = WriteAndList(Path.Combine(folder, "full.bak"), new SampleBackup { ServerVersion = serverVersion }, database);
 
       using (var connection = new SqlBackupConnection { BackupSet = set })
       {
         connection.Open();
-        Assert.Equal("11.00.3000", connection.ServerVersion);
+        Assert.Equal(versionText, connection.ServerVersion);
         List<object[]> rows = Query(connection, "SELECT * FROM dbo.Customers");
 
         Assert.Equal(3, rows.Count);

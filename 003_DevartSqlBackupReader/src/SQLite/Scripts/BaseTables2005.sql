@@ -1,0 +1,5 @@
+CREATE TABLE sysallocunits(auid bigint, type tinyint, ownerid bigint, status int, fgid smallint, pgfirst binary(6), pgroot binary(6), pgfirstiam binary(6), pcused bigint, pcdata bigint, pcreserved bigint);
+CREATE TABLE sysrowsets(rowsetid bigint, ownertype tinyint, idmajor int, idminor int, numpart int, status int, fgidfs smallint, rcrows bigint);
+CREATE TABLE syscolpars(id int, number smallint, colid int, name nvarchar(128), xtype tinyint, utype int, length smallint, prec tinyint, scale tinyint, collationid int, status int, maxinrow smallint, xmlns int, dflt int, chk int, idtval varbinary(64));
+CREATE TABLE sysrowsetcolumns(rowsetid bigint, rowsetcolid int, hobtcolid int, status int, rcmodified bigint, maxinrowlen smallint);
+CREATE TABLE syshobtcolumns(hobtid bigint, hobtcolumnid int, status int, ordkey smallint, xtype tinyint, length smallint, prec tinyint, scale tinyint, collationid int, offsetleaf smallint, offsetint smallint, bitposleaf tinyint, bitposint tinyint, nullbitleaf smallint, nullbitint smallint);
