@@ -11,7 +11,7 @@ namespace BackupReaderExample
   /// <summary>
   /// Lists the backup sets of the .bak files named on the command line. "--sample FOLDER" first
   /// writes a full and a differential sample backup there; "--query SQL" opens the newest complete
-  /// set and prints the query's rows.
+  /// set and prints the query's rows; "--filestreams" opens it with its FILESTREAM blocks read.
   /// </summary>
   internal static class Program
   {
@@ -20,6 +20,7 @@ namespace BackupReaderExample
       var files = new List<string>(args);
       string query = TakeOption(files, "--query");
       string sampleFolder = TakeOption(files, "--sample");
+      bool fileStreams = files.Remove("--filestreams");
       if (sampleFolder != null)
       {
         WriteSamples(sampleFolder);
@@ -28,7 +29,7 @@ namespace BackupReaderExample
       }
       if (files.Count == 0)
       {
-        Console.WriteLine("usage: BackupReaderExample [--sample FOLDER] [--query SQL] FILE.bak...");
+        Console.WriteLine("usage: BackupReaderExample [--sample FOLDER] [--query SQL] [--filestreams] FILE.bak...");
         return 1;
       }
 
@@ -59,7 +60,7 @@ namespace BackupReaderExample
         }
         Console.WriteLine();
         Console.WriteLine("{0}: {1}", newest.Name, query);
-        using (var connection = new SqlBackupConnection { BackupSet = newest })
+        using (var connection = new SqlBackupConnection { BackupSet = newest, EnableFileStreams = fileStreams })
         {
           connection.Open();
           using (DbCommand command = connection.CreateCommand())
@@ -88,12 +89,13 @@ namespace BackupReaderExample
     }
 
     /// <summary>
-    /// A full backup of the sample database and a differential after one row changed.
+    /// A full backup of the sample database (with a FILESTREAM block) and a differential after one
+    /// row changed.
     /// </summary>
     private static void WriteSamples(string folder)
     {
       Directory.CreateDirectory(folder);
-      var full = new SampleBackup();
+      var full = new SampleBackup { FileStreamChunks = new[] { System.Text.Encoding.ASCII.GetBytes("FILESTREAM value") } };
       full.Pages = new SampleDatabaseWriter().Write(full);
       full.FilePageCount = SampleDatabaseWriter.FilePageCount;
       BackupFileWriter.Write(Path.Combine(folder, "full.bak"), full);

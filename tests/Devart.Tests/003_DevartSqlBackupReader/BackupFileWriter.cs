@@ -30,6 +30,13 @@ namespace Devart.Tests.SqlBackupReader
     /// </summary>
     public byte[][] Pages;
     public int FilePageCount;
+
+    /// <summary>
+    /// When set, a PH6S block after the data block holds one FILESTREAM value made of these chunks,
+    /// written last chunk first; FileStreamKey names its rowset, column and creation LSN.
+    /// </summary>
+    public byte[][] FileStreamChunks;
+    public string FileStreamKey = "\\" + Guid.NewGuid() + "\\" + Guid.NewGuid() + "\\00000020-0000017a-0003";
   }
 
   /// <summary>
@@ -52,6 +59,8 @@ namespace Devart.Tests.SqlBackupReader
         WriteSset(w, backup);
         WriteBlock(w, "MSCI", 0, (Action<BinaryWriter>)null, "MQCI", ScinRecord(backup));
         WriteBlock(w, "MSDA", 0, (Action<BinaryWriter>)null, "MQDA", PageData(backup));
+        if (backup.FileStreamChunks != null)
+          WriteFileStreamBlock(w, backup);
         byte[] scin = ScinRecord(backup);
         int pageCount = backup.Pages != null ? backup.Pages.Length : backup.PageCount;
         byte[] dataFile = SfinRecord(1, 1, backup.Pages != null ? backup.FilePageCount : pageCount, pageCount, backup.DatabaseName, "C:\\Data\\" + backup.DatabaseName + ".mdf");
@@ -95,6 +104,18 @@ namespace Devart.Tests.SqlBackupReader
     {
       long start = w.BaseStream.Position;
       int firstEvent = (BlockHeaderSize + bodySize + 3) / 4 * 4;
+      WriteBlockHeader(w, type, firstEvent);
+      if (body != null)
+        body(w);
+      Pad(w, start + firstEvent);
+      if (streamId != null)
+        WriteStream(w, streamId, streamData);
+      long spadData = w.BaseStream.Position + 22;
+      WriteStream(w, "SPAD", new byte[(int)((spadData + 511) / 512 * 512 - spadData)]);
+    }
+
+    private static void WriteBlockHeader(BinaryWriter w, string type, int firstEvent)
+    {
       w.Write(FourCC(type));
       w.Write(0u);
       w.Write((ushort)firstEvent);
@@ -105,13 +126,37 @@ namespace Devart.Tests.SqlBackupReader
       w.Write(0u);
       w.Write((byte)2); w.Write((byte)0);
       w.Write((ushort)0);
-      if (body != null)
-        body(w);
-      Pad(w, start + firstEvent);
-      if (streamId != null)
-        WriteStream(w, streamId, streamData);
-      long spadData = w.BaseStream.Position + 22;
-      WriteStream(w, "SPAD", new byte[(int)((spadData + 511) / 512 * 512 - spadData)]);
+    }
+
+    /// <summary>
+    /// PH6S: the header, the offset of the first record, then one data record a chunk (36 bytes of
+    /// fields, the key as UTF-16 at 60, the data at 256) and a finishing pad record up to 512 bytes.
+    /// </summary>
+    private static void WriteFileStreamBlock(BinaryWriter w, SampleBackup backup)
+    {
+      const int dataOffset = 256;
+      WriteBlockHeader(w, "PH6S", BlockHeaderSize + 4);
+      w.Write((uint)(BlockHeaderSize + 4));
+      long length = 0;
+      foreach (byte[] chunk in backup.FileStreamChunks)
+        length += chunk.Length;
+      for (int i = backup.FileStreamChunks.Length - 1; i >= 0; i--)
+      {
+        long record = w.BaseStream.Position;
+        byte[] chunk = backup.FileStreamChunks[i];
+        long chunkOffset = 0;
+        for (int j = 0; j < i; j++)
+          chunkOffset += backup.FileStreamChunks[j].Length;
+        w.Write(1u); w.Write((uint)dataOffset); w.Write((long)chunk.Length); w.Write(chunkOffset); w.Write(length); w.Write(0u);
+        Pad(w, record + 60);
+        w.Write(Encoding.Unicode.GetBytes(backup.FileStreamKey));
+        Pad(w, record + dataOffset);
+        w.Write(chunk);
+      }
+      long finish = w.BaseStream.Position;
+      w.Write(2u); w.Write(0u); w.Write(0L); w.Write(0L); w.Write(0L);
+      w.Write((uint)((finish + 36 + 511) / 512 * 512 - finish));
+      Pad(w, (finish + 36 + 511) / 512 * 512);
     }
 
     private static void WriteStream(BinaryWriter w, string id, byte[] data)

@@ -1,9 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using Devart.SqlBackupReader;
 using Xunit;
 
@@ -49,6 +52,8 @@ namespace Devart.Tests.SqlBackupReader
     }
 
     [Theory]
+    [InlineData(0x09000577u, "9.00.1399")]
+    [InlineData(0x0A000640u, "10.00.1600")]
     [InlineData(0x0B000BB8u, "11.00.3000")]
     [InlineData(0x0D0007D0u, "13.00.2000")]
     public void FullSetOpensAndReadsTableRows(uint serverVersion, string versionText)
@@ -60,6 +65,7 @@ namespace Devart.Tests.SqlBackupReader
       {
         connection.Open();
         Assert.Equal(versionText, connection.ServerVersion);
+        Assert.Equal(new[] { "Customers" }, Query(connection, "SELECT name FROM sys.tables").Select(r => r[0]));
         List<object[]> rows = Query(connection, "SELECT * FROM dbo.Customers");
 
         Assert.Equal(3, rows.Count);
@@ -85,6 +91,22 @@ namespace Devart.Tests.SqlBackupReader
           "SELECT OBJECT_NAME(OBJECT_ID('dbo.Customers')), TYPE_NAME(56), DB_NAME(), OBJECT_DEFINITION(OBJECT_ID('dbo.CustomerNames'))").Single();
         Assert.Equal(new object[] { "Customers", "int", "Sample", new SampleDatabaseWriter().ViewDefinition }, values);
         Assert.Equal("SIMPLE", Query(connection, "SELECT recovery_model_desc FROM sys.databases").Single()[0]);
+      }
+    }
+
+    [Fact]
+    public void XmlSchemaNamespaceRebuildsCollectionText()
+    {
+      SqlBackupSet set = WriteAndList(Path.Combine(folder, "full.bak"), new SampleBackup(), new SampleDatabaseWriter());
+
+      using (var connection = new SqlBackupConnection { BackupSet = set })
+      {
+        connection.Open();
+        Assert.Equal("<xsd:schema xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:t=\"urn:sample\" targetNamespace=\"urn:sample\">" +
+          "<xsd:element name=\"note\" type=\"t:code\" /><xsd:simpleType name=\"code\"><xsd:restriction base=\"xsd:string\">" +
+          "<xsd:maxLength value=\"10\" /></xsd:restriction></xsd:simpleType></xsd:schema>",
+          Query(connection, "SELECT XML_SCHEMA_NAMESPACE(N'dbo', N'MyCollection')").Single()[0]);
+        Assert.Equal(DBNull.Value, Query(connection, "SELECT XML_SCHEMA_NAMESPACE(N'dbo', N'Missing')").Single()[0]);
       }
     }
 
@@ -121,6 +143,32 @@ namespace Devart.Tests.SqlBackupReader
         Assert.Equal("Carol", row[1]);
         Assert.Equal(7m, row[3]);
       }
+    }
+
+    [Fact]
+    public void FileStreamChunksAreGatheredFromPh6sBlock()
+    {
+      string path = Path.Combine(folder, "fs.bak");
+      var backup = new SampleBackup { FileStreamChunks = new[] { Encoding.ASCII.GetBytes("hello "), Encoding.ASCII.GetBytes("world") } };
+      SqlBackupSet set = WriteAndList(path, backup, new SampleDatabaseWriter());
+
+      using (var connection = new SqlBackupConnection { BackupSet = set, EnableFileStreams = true })
+      {
+        connection.Open();
+        // Nothing reads the gathered chunks yet (LobValue.SetFileStreamGuids), so they are looked at directly.
+        object fileStreams = typeof(SqlBackupSet).GetProperty("FileStreams", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(set);
+        object entry = ((IDictionary)Field(fileStreams, "entries")).Values.Cast<object>().Single();
+        List<object> chunks = ((IList)Field(entry, "Chunks")).Cast<object>().ToList();
+        byte[] file = File.ReadAllBytes(path);
+        Assert.Equal(new[] { 0L, 6L }, chunks.Select(c => (long)Field(c, "DataOffset")));
+        Assert.Equal("hello world", string.Concat(chunks.Select(c => Field(c, "DataInfo")).Select(info =>
+          Encoding.ASCII.GetString(file, (int)(long)Field(info, "Offset"), (int)(long)Field(info, "Size")))));
+      }
+    }
+
+    private static object Field(object target, string name)
+    {
+      return target.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
     }
 
     [Theory]

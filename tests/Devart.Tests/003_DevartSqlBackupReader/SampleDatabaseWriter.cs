@@ -22,10 +22,12 @@ namespace Devart.Tests.SqlBackupReader
   }
 
   /// <summary>
-  /// Writes the 64 pages of the primary file of a small SQL Server 2012 database in the page layout
-  /// the reader reads: catalog base tables at their fixed pages 16 and 18, the other catalog tables,
-  /// and the heap dbo.Customers with an IAM page, one data page and a text page. The catalog tables
-  /// and their columns follow the reader's own catalog scripts, as SQL Server's would.
+  /// Writes the 64 pages of the primary file of a small SQL Server database (2005, 2008 or 2012 layout,
+  /// after the backup's version) in the page layout the reader reads: catalog base tables at their
+  /// fixed pages (16 and 18, in 2005 20 and 17), the other catalog tables (with a view and an XML
+  /// schema collection), and the heap dbo.Customers with an IAM page, one data page and a text
+  /// page. The catalog tables and their columns follow the reader's own catalog scripts, as SQL
+  /// Server's would.
   /// </summary>
   public sealed class SampleDatabaseWriter
   {
@@ -55,16 +57,26 @@ namespace Devart.Tests.SqlBackupReader
       public List<object[]> Rows = new List<object[]>();
       public bool Heap;
       public long RowsetId { get { return Id * 65536L + 1; } }
+
+      /// <summary>
+      /// A row of a base table whose later versions add columns: cut or padded with 0 to its columns.
+      /// </summary>
+      public void AddRow(params object[] values)
+      {
+        Rows.Add(values.Concat(Enumerable.Repeat((object)0, Columns.Count)).Take(Columns.Count).ToArray());
+      }
     }
 
     private static readonly Dictionary<string, int> BaseIds = new Dictionary<string, int>
     {
-      { "sysrscols", 3 }, { "sysrowsets", 5 }, { "sysallocunits", 7 }, { "sysschobjs", 34 }, { "syscolpars", 41 }
+      { "sysrscols", 3 }, { "sysrowsetcolumns", 4 }, { "sysrowsets", 5 }, { "sysallocunits", 7 }, { "syshobtcolumns", 13 },
+      { "sysschobjs", 34 }, { "syscolpars", 41 }
     };
 
     private readonly List<Table> tables = new List<Table>();
     private readonly byte[][] pages = new byte[FilePageCount][];
-    private int nextPage = 20;
+    private int nextPage = 21;
+    private int major;
 
     /// <summary>
     /// Rows of dbo.Customers (id int, name nvarchar(50), created datetime, amount decimal(10,2),
@@ -83,8 +95,12 @@ namespace Devart.Tests.SqlBackupReader
     {
       Assembly003 scripts = new Assembly003();
       int nextId = 50;
-      foreach (Match m in Regex.Matches(scripts.Read("BaseTables2012") + scripts.Read("SysTablesCommon") +
-        scripts.Read("SysTables2008Extra") + scripts.Read("SysTables2012Extra"), @"CREATE TABLE (\w+)\((.*)\);"))
+      major = (int)(backup.ServerVersion >> 24);
+      string script = major == 9 ? scripts.Read("BaseTables2005") + scripts.Read("SysTablesCommon")
+        : major == 10 ? scripts.Read("BaseTables2008") + scripts.Read("SysTablesCommon") + scripts.Read("SysTables2008Extra")
+        : scripts.Read("BaseTables2012") + scripts.Read("SysTablesCommon") + scripts.Read("SysTables2008Extra") +
+          scripts.Read("SysTables2012Extra");
+      foreach (Match m in Regex.Matches(script, @"CREATE TABLE (\w+)\((.*)\);"))
       {
         var table = new Table { Name = m.Groups[1].Value };
         table.Id = BaseIds.ContainsKey(table.Name) ? BaseIds[table.Name] : nextId++;
@@ -120,13 +136,13 @@ namespace Devart.Tests.SqlBackupReader
             roots[table] = WriteRows(table, nextPage++);
         }
       Table rowsets = Find("sysrowsets");
-      roots[rowsets] = WriteRows(rowsets, 18);
+      roots[rowsets] = WriteRows(rowsets, major == 9 ? 17 : 18);
       Table allocUnits = Find("sysallocunits");
       foreach (Table table in tables)
-        allocUnits.Rows.Add(new object[] { table.RowsetId, (byte)1, table.RowsetId, 0, (short)1,
+        allocUnits.AddRow(table.RowsetId, (byte)1, table.RowsetId, 0, (short)1,
           Address(roots.ContainsKey(table) ? roots[table] : 0), Address(roots.ContainsKey(table) ? roots[table] : 0),
-          Address(iams.ContainsKey(table) ? iams[table] : 0), 1L, 1L, 1L });
-      WriteRows(allocUnits, 16);
+          Address(iams.ContainsKey(table) ? iams[table] : 0), 1L, 1L, 1L);
+      WriteRows(allocUnits, major == 9 ? 20 : 16);
       return pages;
     }
 
@@ -191,8 +207,27 @@ namespace Devart.Tests.SqlBackupReader
       Find("sysobjvalues").Rows.Add(new object[] { (byte)1, ViewId, 0, 0, new byte[] { 56, 1, 0, 0, 0, 0 },
         Encoding.Unicode.GetBytes(ViewDefinition) });
 
+      // XML schema collection dbo.MyCollection (id 65536, namespace urn:sample): the simple type
+      // code restricts the built-in xsd:string (component 16) to 10 characters, element note has it.
+      Find("sysnsobjs").Rows.AddRange(new[]
+      {
+        new object[] { (byte)29, 65536, "MyCollection", 1, 0, 0, created, created },
+        new object[] { (byte)28, 1, "http://www.w3.org/2001/XMLSchema", 1, 0, 0, created, created },
+        new object[] { (byte)28, 1, "urn:sample", 65536, 0, 0, created, created }
+      });
+      Find("sysqnames").Rows.AddRange(new[] { new object[] { 1, 0, 1, "string" }, new object[] { 2, 0, 1, "code" },
+        new object[] { 3, 0, 1, "note" } });
+      Find("sysxmlcomponent").Rows.AddRange(new[]
+      {
+        new object[] { 16, 1, 1, (byte)1, 1, "T", 0, "S", "R", 0, "N", null },
+        new object[] { 65537, 65536, 1, (byte)1, 2, "T", 0, "S", "R", 0, "N", null },
+        new object[] { 65538, 65536, 1, (byte)1, 3, "E", 0, "E", "N", 0, "N", null }
+      });
+      Find("sysxmlplacement").Rows.AddRange(new[] { new object[] { 65537, 0, 16, 0, 1, 1, null },
+        new object[] { 65538, 1, 65537, 0, 1, 1, null } });
+      Find("sysxmlfacet").Rows.Add(new object[] { 65537, 1, "LX", (short)0, "10" });
+
       Table colpars = Find("syscolpars");
-      Table rscols = Find("sysrscols");
       Table rowsets = Find("sysrowsets");
       foreach (Table table in tables)
       {
@@ -208,12 +243,19 @@ namespace Devart.Tests.SqlBackupReader
           int offset = c.Variable ? -(++varIndex) : fixedOffset;
           if (!c.Variable)
             fixedOffset += c.Length;
-          rscols.Rows.Add(new object[] { table.RowsetId, i + 1, i + 1, 0L, 0, 0, (short)0, (short)0, 0, offset & 0xFFFF,
-            i + 1, (short)0, null });
+          if (major == 9)
+          {
+            Find("sysrowsetcolumns").Rows.Add(new object[] { table.RowsetId, i + 1, i + 1, 0, 0L, (short)0 });
+            Find("syshobtcolumns").Rows.Add(new object[] { table.RowsetId, i + 1, 0, (short)0, c.XType, (short)c.Length,
+              (byte)c.Prec, (byte)c.Scale, 0, (short)offset, (short)0, (byte)0, (byte)0, (short)(i + 1), (short)0 });
+          }
+          else
+            Find("sysrscols").AddRow(table.RowsetId, i + 1, i + 1, 0L, 0, 0, (short)0, (short)0, 0, offset & 0xFFFF,
+              i + 1, (short)0, null);
         }
-        rowsets.Rows.Add(new object[] { table.RowsetId, (byte)1, table.Id, table.Heap ? 0 : 1, 1, 0, (short)0,
+        rowsets.AddRow(table.RowsetId, (byte)1, table.Id, table.Heap ? 0 : 1, 1, 0, (short)0,
           (long)table.Rows.Count, (byte)0, (byte)0, (short)table.Columns.Count, 0, (short)0, (short)0, (short)0,
-          Guid.NewGuid().ToByteArray(), null, 0 });
+          Guid.NewGuid().ToByteArray(), null, 0);
       }
     }
 
