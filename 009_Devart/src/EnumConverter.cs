@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Devart.Common;
 using Devart.Data.SqlServer;
 
 /// <summary>
@@ -448,7 +449,7 @@ internal class EnumConverter: DbConnectionOptions
     /// </summary>
     internal bool HasPersistedPassword()
     {
-        return ContainsKey("Password") && GetBoolean("PersistSecurityInfo", false);
+        return ContainsKey("Password") && GetBoolean("Persist Security Info", false);
     }
 
     #region Properties

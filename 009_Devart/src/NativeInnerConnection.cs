@@ -1,3 +1,4 @@
+using Devart.Common;
 /// <summary>
 /// Wraps one System.Data.SqlClient connection that is opened without native pooling. Info messages
 /// that arrive while no proxy is attached are buffered in _warnings.
@@ -76,7 +77,7 @@ internal class NativeInnerConnection : ConnectionBase
 	{
 		if (_connectionProxy != null)
 		{
-			Devart.Data.SqlServer.SqlMonitor.TraceDisconnect(Devart.SytaTor.Data.MonitorTracePoint.BeforeEvent, this);
+			Devart.Data.SqlServer.SqlMonitor.TraceDisconnect(Devart.SytaTor.Data.MonitorTracePoint.Before, this);
 		}
 		try
 		{
@@ -119,7 +120,7 @@ internal class NativeInnerConnection : ConnectionBase
 		ReleaseConnection();
 		if (_connectionProxy != null)
 		{
-			Devart.Data.SqlServer.SqlMonitor.TraceDisconnect(Devart.SytaTor.Data.MonitorTracePoint.AfterEvent, this);
+			Devart.Data.SqlServer.SqlMonitor.TraceDisconnect(Devart.SytaTor.Data.MonitorTracePoint.After, this);
 		}
 	}
 #endregion
@@ -176,9 +177,9 @@ internal class NativeInnerConnection : ConnectionBase
 					_resetConnectionCommand = new System.Data.SqlClient.SqlCommand("sp_reset_connection", _connection);
 					_resetConnectionCommand.CommandType = System.Data.CommandType.StoredProcedure;
 				}
-				Devart.Data.SqlServer.SqlMonitor.TraceExecute(Devart.SytaTor.Data.MonitorTracePoint.BeforeEvent, _resetConnectionCommand, _resetConnectionCommand.CommandText, -1);
+				Devart.Data.SqlServer.SqlMonitor.TraceExecute(Devart.SytaTor.Data.MonitorTracePoint.Before, _resetConnectionCommand, _resetConnectionCommand.CommandText, -1);
 				_resetConnectionCommand.ExecuteNonQuery();
-				Devart.Data.SqlServer.SqlMonitor.TraceExecute(Devart.SytaTor.Data.MonitorTracePoint.AfterEvent, _resetConnectionCommand, _resetConnectionCommand.CommandText, -1);
+				Devart.Data.SqlServer.SqlMonitor.TraceExecute(Devart.SytaTor.Data.MonitorTracePoint.After, _resetConnectionCommand, _resetConnectionCommand.CommandText, -1);
 			}
 			catch
 			{

@@ -338,7 +338,7 @@ internal class PreparedStatement : IDisposable
             }
             else
             {
-                sqlNotifReq = cmd.Notification.ToSealed();
+                sqlNotifReq = cmd.Notification.ToClientRequest();
                 if (sqlNotifReq != _command.Notification)
                     _command.Notification = sqlNotifReq;
             }

@@ -9,6 +9,7 @@ using System.Globalization;
 
 using Devart.Common;
 using Devart.Data.SqlServer;
+using SqlDirectObject = Devart.Data.SqlServer.SqlTypes.SqlDirectObject;
 
 /// <summary>
 /// Mapping between the SQL Server, ADO.NET and CLR types and values.
@@ -568,7 +569,7 @@ class SqlTypeMapper
         value is DateTime ||
         value is Guid ||
         value is TimeSpan ||
-        FrameworkSpecificFactory.Instance().IsDateTimeOffsetType(value == null ? null : value.GetType()) || IsStructured(value))
+        FrameworkSpecificFactory.Instance.IsDateTimeOffsetType(value == null ? null : value.GetType()) || IsStructured(value))
       return true;
     return false;
   }
@@ -689,7 +690,7 @@ class SqlTypeMapper
       return SqlType.Binary;
     if (type == typeof(TimeSpan))
       return SqlType.Time;
-    if (FrameworkSpecificFactory.Instance().IsDateTimeOffsetType(type))
+    if (FrameworkSpecificFactory.Instance.IsDateTimeOffsetType(type))
       return SqlType.DateTimeOffset;
     return SqlType.VarChar;
   }
@@ -871,7 +872,7 @@ class SqlTypeMapper
 
   private static object ToDateTimeOffsetValue(object value)
   {
-    return FrameworkSpecificFactory.Instance().ToDateTimeOffsetValue(value);
+    return FrameworkSpecificFactory.Instance.ConvertToDateTimeOffset(value);
   }
 
   /// <summary>

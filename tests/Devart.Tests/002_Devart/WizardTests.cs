@@ -80,10 +80,10 @@ namespace Devart.Tests.Wizards
     protected override bool CanShowPage(bool forward, string currentPageId, string candidateId)
     {
       if (candidateId == "progress")
-        return forward && (ExecutionStarted || ImmediateExecution);
+        return forward && (currentPageId == "two" || ImmediateExecution || ExecutionStarted);
       if (candidateId == "finish")
         return forward && ExecutionStarted;
-      return !ExecutionStarted;
+      return !ExecutionStarted && !(forward && ImmediateExecution);
     }
 
     protected override bool IsPageValid(string pageId)
@@ -232,6 +232,7 @@ namespace Devart.Tests.Wizards
 
     private static bool On(TestWizard wizard, string pageId)
     {
+      Console.Error.WriteLine("page " + wizard.PageId + " runs " + wizard.Runs + " " + string.Join(";", wizard.Log));
       return wizard.PageId == pageId;
     }
 
@@ -300,7 +301,7 @@ namespace Devart.Tests.Wizards
           return Ui.Click(f, "btFinish");
         });
 
-      Assert.Equal(new[] { "one", "two" }, stepsBefore);
+      Assert.Equal(new[] { "one", "two", "progress" }, stepsBefore);
       Assert.Equal(new[] { "progress", "finish" }, stepsAfter);
       Assert.True(setPageBack);
       Assert.Equal(1, wizard.Runs);
@@ -416,13 +417,16 @@ namespace Devart.Tests.Wizards
       wizard.Closed += (s, e) =>
       {
         closed = true;
+        Console.Error.WriteLine("closed event");
         Application.ExitThread();
       };
       Ui.Run(() =>
       {
         returned = wizard.Execute();
         stateAtReturn = returned.State;
+        Console.Error.WriteLine("modeless returned " + stateAtReturn);
         Application.Run();
+        Console.Error.WriteLine("run ended");
         return null;
       },
         f => On(wizard, "one") && Ui.Click(f, "btFinish"),

@@ -25,7 +25,7 @@ namespace Devart.Data.SqlServer
     SqlConnection connection;
     SqlTransaction transaction;
     
-    SqlStatement asyncStmt;
+    PreparedStatement asyncStmt;
     CommandReference removableReference;
     SqlNotificationRequest notification;
     SqlDependency dependency;
@@ -445,13 +445,13 @@ namespace Devart.Data.SqlServer
             {
               prm = (SqlParameter)CreateParameter();
               prm.ParameterName = parName;
-              prm.PP.Add(i1 - 1);
+              prm.pendingItems.Add(i1 - 1);
               newSqlprm.Add(prm);
             }
             else
             {
               prm = newSqlprm[i];
-              prm.PP.Add(i1 - 1);
+              prm.pendingItems.Add(i1 - 1);
             }
           }
         }
@@ -497,17 +497,17 @@ namespace Devart.Data.SqlServer
     /// </summary>
     private static  bool CheckSqlServerStatement(String sql, int[] statementsToCheck, out int firstMatchedStatement)
     {
-      SqlTokenizer lexer = new SqlTokenizer(sql, TokenizerSettings.SymbolCodes, TokenizerSettings.KeywordCodes, TokenizerFlags.Numbers | TokenizerFlags.Delimiters);
+      SqlTokenizer lexer = new SqlTokenizer(sql, SqlKeywordCodes.SymbolCodes, SqlKeywordCodes.KeywordCodes, TokenizerFlags.Numbers | TokenizerFlags.Delimiters);
       SqlToken token;
       bool result = false;
       firstMatchedStatement = -1;
-      while ((token = lexer.NextToken()).tokenType != SqlTokenType.Eof)
+      while ((token = lexer.NextToken()).TokenType != SqlTokenType.End)
       {
-        if (token.tokenType == SqlTokenType.Keyword)
+        if (token.TokenType == SqlTokenType.Keyword)
         {
           foreach (int statement in statementsToCheck)
           {
-            if (token.tokenCode == statement)
+            if (token.Code == statement)
             {
               firstMatchedStatement = statement;
               if (statement == BuiltInExecCode)
@@ -634,13 +634,13 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlMonitor.Write(MonitorTracePoint.Before, this, CommandText);
-        InternalConnection proxyS = GetProxyServices();
-        SqlStatement stmt = GetStmt(implicitPrepare, startRecord, maxRecords);
-        if (!stmt.Prepared)
+        SqlMonitor.TracePrepare(MonitorTracePoint.Before, this, CommandText);
+        NativeInnerConnection proxyS = GetProxyServices();
+        PreparedStatement stmt = GetStmt(implicitPrepare, startRecord, maxRecords);
+        if (!stmt.IsPrepared)
           stmt.Prepare(proxyS);
 
-        SqlMonitor.Write(MonitorTracePoint.After, this, CommandText);
+        SqlMonitor.TracePrepare(MonitorTracePoint.After, this, CommandText);
         return stmt;
       }
       catch (Exception exception)
@@ -648,8 +648,8 @@ namespace Devart.Data.SqlServer
         // Errors are mapped to the provider's exception type. The connection error event is raised
         // only when local failover is off, and a zombied transaction is always handled. The mapped
         // exception is thrown if it differs; otherwise "throw;" keeps the original stack.
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (Connection != null) {
           if (!this.Connection.LocalFailover)
@@ -665,15 +665,15 @@ namespace Devart.Data.SqlServer
     }
 
     /// <summary>
-    /// A command needs a connection whose inner connection is an InternalConnection, which this
+    /// A command needs a connection whose inner connection is a NativeInnerConnection, which this
     /// code treats as open. Otherwise it throws before any statement is built.
     /// </summary>
-    InternalConnection GetProxyServices()
+    NativeInnerConnection GetProxyServices()
     {
       if (Connection == null)
         throw new InvalidOperationException(ResourceMessages.GetString("ConnectionNotInit"));
 
-      InternalConnection proxyS = Connection.InnerConnection as InternalConnection;
+      NativeInnerConnection proxyS = Connection.InnerConnection as NativeInnerConnection;
       if (proxyS == null)
         throw new InvalidOperationException(ResourceMessages.GetString("ConnNotOpen"));
       return proxyS;
@@ -684,7 +684,7 @@ namespace Devart.Data.SqlServer
     /// or maxRecords is nonzero and the text contains no keyword from StatementsUsedForExec. With
     /// both values at 0 the statement type follows CommandType.
     /// </summary>
-    SqlStatement GetStmt(bool implicitPrepare_, int startRecord, int maxRecords)
+    PreparedStatement GetStmt(bool implicitPrepare_, int startRecord, int maxRecords)
     {
       if (this.Statement != null)
       {
@@ -692,13 +692,13 @@ namespace Devart.Data.SqlServer
         return this.asyncStmt;
       }
 
-      SqlStatement stmt;
+      PreparedStatement stmt;
       if (startRecord == 0 && maxRecords == 0)
       {
         if (CommandType == CommandType.StoredProcedure)
-          stmt = new StoredProcedureStatement(this);
+          stmt = new DeriveParametersStatement(this);
         else
-          stmt = new SqlStatement(this);
+          stmt = new PreparedStatement(this);
       }
       else if (!CheckSqlServerStatement(this.CommandText))
       {
@@ -706,14 +706,14 @@ namespace Devart.Data.SqlServer
         if (startRecord < 0)
           throw new ArgumentException(ResourceMessages.GetString("SqlCommand_StartRecordPositive"));
 
-        stmt = new PagedStatement(this, startRecord, maxRecords);
+        stmt = new PageModeStatement(this, startRecord, maxRecords);
       }
       else
       {
         if (CommandType != CommandType.StoredProcedure)
-          return new SqlStatement(this);
+          return new PreparedStatement(this);
         else
-          return new StoredProcedureStatement(this);
+          return new DeriveParametersStatement(this);
       }
 
       this.asyncStmt = stmt;
@@ -729,17 +729,17 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
         SetStmtParameters(sql);
         // The monitor is not written while schemaOnlyExecute is set.
         if (!schemaOnlyExecute)
-          SqlMonitor.Write(MonitorTracePoint.Before, this, Sql, -1);
+          SqlMonitor.TraceExecute(MonitorTracePoint.Before, this, Sql, -1);
 
         SqlDataReader reader = null;
         this.Connection.ActiveCommand = this;
         try
         {
-          reader = sql.Execute(behavior);
+          reader = sql.ExecuteReader(behavior);
           // During a data adapter update, a leading result with one unnamed column is skipped by
           // moving to the next result. If that move fails, the reader is closed with its own
           // errors ignored and the original exception is rethrown.
@@ -769,13 +769,13 @@ namespace Devart.Data.SqlServer
         CopyOutputValues(sql);
 
         if (!schemaOnlyExecute)
-          SqlMonitor.Write(MonitorTracePoint.After, this, Sql, -1);
+          SqlMonitor.TraceExecute(MonitorTracePoint.After, this, Sql, -1);
         return reader;
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -792,9 +792,9 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
         SetStmtParameters(sql);
-        SqlMonitor.Write(MonitorTracePoint.Before, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.Before, this, Sql, -1);
 
         this.Connection.ActiveCommand = this;
         int recordsAffected;
@@ -807,14 +807,14 @@ namespace Devart.Data.SqlServer
           this.Connection.ActiveCommand = null;
         }
         CopyOutputValues(sql);
-        SqlMonitor.Write(MonitorTracePoint.After, this, Sql, recordsAffected);
+        SqlMonitor.TraceExecute(MonitorTracePoint.After, this, Sql, recordsAffected);
 
         return recordsAffected;
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -831,14 +831,14 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
         SetStmtParameters(sql);
-        SqlMonitor.Write(MonitorTracePoint.Before, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.Before, this, Sql, -1);
 
         this.Connection.ActiveCommand = this;
         try
         {
-          return sql.Begin(callback, stateObject);
+          return sql.BeginExecuteNonQuery(callback, stateObject);
         }
         finally
         {
@@ -847,8 +847,8 @@ namespace Devart.Data.SqlServer
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -865,13 +865,13 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
 
         this.Connection.ActiveCommand = this;
         int recordsAffected;
         try
         {
-          recordsAffected = sql.EndNonQuery(ar);
+          recordsAffected = sql.EndExecuteNonQuery(ar);
         }
         finally
         {
@@ -879,14 +879,14 @@ namespace Devart.Data.SqlServer
         }
         CopyOutputValues(sql);
 
-        SqlMonitor.Write(MonitorTracePoint.After, this, Sql, recordsAffected);
+        SqlMonitor.TraceExecute(MonitorTracePoint.After, this, Sql, recordsAffected);
 
         return recordsAffected;
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -903,14 +903,14 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
         SetStmtParameters(sql);
-        SqlMonitor.Write(MonitorTracePoint.Before, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.Before, this, Sql, -1);
 
         this.Connection.ActiveCommand = this;
         try
         {
-          return sql.Begin(callback, stateObject, behavior);
+          return sql.BeginExecuteReader(callback, stateObject, behavior);
         }
         finally
         {
@@ -919,8 +919,8 @@ namespace Devart.Data.SqlServer
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -937,13 +937,13 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
 
         this.Connection.ActiveCommand = this;
         SqlDataReader reader;
         try
         {
-          reader = sql.End(ar);
+          reader = sql.EndExecuteReader(ar);
         }
         finally
         {
@@ -951,13 +951,13 @@ namespace Devart.Data.SqlServer
         }
         CopyOutputValues(sql);
 
-        SqlMonitor.Write(MonitorTracePoint.After, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.After, this, Sql, -1);
         return reader;
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
             
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -974,14 +974,14 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
         SetStmtParameters(sql);
-        SqlMonitor.Write(MonitorTracePoint.Before, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.Before, this, Sql, -1);
 
         this.Connection.ActiveCommand = this;
         try
         {
-          return sql.BeginReadXml(callback, stateObject);
+          return sql.BeginExecuteXmlReader(callback, stateObject);
         }
         finally
         {
@@ -990,8 +990,8 @@ namespace Devart.Data.SqlServer
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -1008,25 +1008,25 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
 
         this.Connection.ActiveCommand = this;
         XmlReader reader;
         try
         {
-          reader = sql.EndReadXml(ar);
+          reader = sql.EndExecuteXmlReader(ar);
         }
         finally
         {
           this.Connection.ActiveCommand = null;
         }
 
-        SqlMonitor.Write(MonitorTracePoint.After, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.After, this, Sql, -1);
         return reader;
       }
       catch (Exception exception)
       {
-        SqlMonitor.WriteError(exception, this);
+        SqlMonitor.TraceError(exception, this);
         throw;
       }
     }
@@ -1035,28 +1035,28 @@ namespace Devart.Data.SqlServer
     {
       try
       {
-        SqlStatement sql = (SqlStatement)stmt;
+        PreparedStatement sql = (PreparedStatement)stmt;
         SetStmtParameters(sql);
-        SqlMonitor.Write(MonitorTracePoint.Before, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.Before, this, Sql, -1);
 
         this.Connection.ActiveCommand = this;
         XmlReader reader;
         try
         {
-          reader = sql.ReadXml();
+          reader = sql.ExecuteXmlReader();
         }
         finally
         {
           this.Connection.ActiveCommand = null;
         }
 
-        SqlMonitor.Write(MonitorTracePoint.After, this, Sql, -1);
+        SqlMonitor.TraceExecute(MonitorTracePoint.After, this, Sql, -1);
         return reader;
       }
       catch (Exception exception)
       {
-        Exception except = SqlException.MapException(exception);
-        SqlMonitor.WriteError(except, this);
+        Exception except = SqlException.Wrap(exception);
+        SqlMonitor.TraceError(except, this);
 
         if (!this.Connection.LocalFailover)
           Connection.RaiseConnectionError(except);
@@ -1073,18 +1073,18 @@ namespace Devart.Data.SqlServer
     /// The cursor is reset and the client parameters are appended in the same order as Parameters.
     /// CopyOutputValues relies on that order because it matches by index.
     /// </summary>
-    private void SetStmtParameters(SqlStatement stmt)
+    private void SetStmtParameters(PreparedStatement stmt)
     {
-      stmt.ResetCursor();
+      stmt.ClearParameters();
       foreach (SqlParameter param in this.Parameters)
-        stmt.SmartParams.Add(param.ToSqlClient());
+        stmt.ParameterCollection.Add(param.ToClientParameter());
     }
 
     /// <summary>
     /// Only Output, InputOutput and ReturnValue parameters are read back. Input parameters keep
     /// their values.
     /// </summary>
-    internal void CopyOutputValues(SqlStatement stmt)
+    internal void CopyOutputValues(PreparedStatement stmt)
     {
       for (int index = 0; index < this.Parameters.Count; ++index)
       {
@@ -1092,8 +1092,8 @@ namespace Devart.Data.SqlServer
         if (param.Direction == ParameterDirection.Output || param.Direction == ParameterDirection.InputOutput ||
               param.Direction == ParameterDirection.ReturnValue)
         {
-          System.Data.SqlClient.SqlParameter sqlParam = stmt.SmartParams[index];
-          param.FromSqlClient(sqlParam);
+          System.Data.SqlClient.SqlParameter sqlParam = stmt.ParameterCollection[index];
+          param.CopyFromClientParameter(sqlParam);
         }
       }
     }
@@ -1167,7 +1167,7 @@ namespace Devart.Data.SqlServer
             Utils.CheckConnectionOpen(this.Connection);
 
             // Parse CommandText
-            string[] objParts = ProcedureNameParser.Parse(CommandText,
+            string[] objParts = MultipartNameParser.ParseMultipartName(CommandText,
               "[\"", "]\"", "SQL_SqlCommandCommandText", false);
 
             if (Utils.IsEmpty(objParts[3]))
@@ -1496,10 +1496,10 @@ namespace Devart.Data.SqlServer
         // flag is cleared again because the CommandTimeout setter sets it.
         if (!this.commandTimeoutNeedsReset && this.connection != null)
         {
-          ConnectionOptions connectionOptions = this.connection.ConnectionOptions as ConnectionOptions;
+          EnumConverter connectionOptions = this.connection.ConnectionOptions;
           if (connectionOptions != null)
         {
-          CommandTimeout = connectionOptions.CommandTimeout;
+          CommandTimeout = connectionOptions.DefaultCommandTimeout;
           commandTimeoutNeedsReset = false;
         }
       }
@@ -1579,9 +1579,9 @@ namespace Devart.Data.SqlServer
       get { return this.connection.LocalFailoverManager; }
     }
 
-    internal SqlStatement Statement
+    internal PreparedStatement Statement
     {
-      get { return (SqlStatement)base.Stmt; }
+      get { return (PreparedStatement)base.Stmt; }
     }
 
     internal string Sql

@@ -6,6 +6,8 @@ using Devart.Common;
 using System.Globalization;
 using Devart.Data.SqlServer;
 using System.ComponentModel;
+using DbCommandBuilder = Devart.Common.DbCommandBuilder;
+using DbDataAdapter = System.Data.Common.DbDataAdapter;
 namespace Devart.Data.SqlServer
 {
 	/// <summary>
@@ -119,7 +121,7 @@ namespace Devart.Data.SqlServer
 			}
 			catch (System.Data.SqlClient.SqlException e)
 			{
-				throw SqlException.FromClientException(e);
+				throw SqlException.Wrap(e);
 			}
 			catch (OutOfMemoryException ex)
 			{

@@ -104,14 +104,14 @@ namespace Devart.Data.SqlServer
 				// Statistics and the user-error flag may be set while closed, so they are pushed
 				// to the inner connection only after base.Open has created it, and only when they
 				// differ from what it already reports.
-				if (SqlInnerConnection.GetStatisticsEnabled() != _enabled)
-					SqlInnerConnection.EnableStatistics(_enabled);
+				if (SqlInnerConnection.StatisticsEnabled != _enabled)
+					SqlInnerConnection.SetStatisticsEnabled(_enabled);
 
-				if (SqlInnerConnection.GetFireInfoMessageEventOnUserErrors() != _fireInfoMessageEventOnUserErrors)
-					SqlInnerConnection.FireInfoMessageEventOnUserErrorsIs(_fireInfoMessageEventOnUserErrors);
+				if (SqlInnerConnection.FireInfoOnUserErrors != _fireInfoMessageEventOnUserErrors)
+					SqlInnerConnection.SetFireInfoOnUserErrors(_fireInfoMessageEventOnUserErrors);
 
 				// Runs last, after the inner connection is open and configured.
-				SqlInnerConnection.LockDatabase();
+				SqlInnerConnection.FlushInfoMessages();
 			}
 			catch (SqlException ex)
 			{
@@ -119,7 +119,7 @@ namespace Devart.Data.SqlServer
 				// is reported as rolled back, then the exception is logged and rethrown unchanged.
 				RaiseConnectionError(ex);
 				HandleZombiedTransaction();
-				SqlMonitor.LogException(ex, this);
+				SqlMonitor.TraceError(ex, this);
 				throw;
 			}
 		}
@@ -137,10 +137,10 @@ namespace Devart.Data.SqlServer
 		protected override System.Data.Common.DbCommand CreateDbCommand()
 		{
 			SqlCommand command = (SqlCommand)base.CreateDbCommand();
-			ConnectionOptions options = ConnectionOptions;
+			EnumConverter options = ConnectionOptions;
 
 			if (options != null)
-				command.CommandTimeout = options.GetCommandTimeout();
+				command.CommandTimeout = options.DefaultCommandTimeout;
 
 			return command;
 
@@ -157,13 +157,13 @@ namespace Devart.Data.SqlServer
 			        InnerConnection.ChangeDatabase(databaseName);
 			        // The stored options are updated only after the server accepts the switch, so
 			        // a failed change leaves the cached database name as it was.
-			        ConnectionOptions.SetDatabase(databaseName);
+			        ConnectionOptions.Database = databaseName;
 			    }
 			    catch (Exception ex)
 			    {
 			        // The native exception is converted so failover handlers and callers see this
 			        // library's SqlException type.
-			        Exception sqlEx = SqlException.GetSqlException(ex);
+			        Exception sqlEx = SqlException.Wrap(ex);
 			        RetryMode retryMode = LocalFailoverManager.DoLocalFailoverEvent(this, ConnectionLostCause.ConnectionError,
 			            RetryMode.NoRetry, sqlEx);
 			        
@@ -202,7 +202,7 @@ namespace Devart.Data.SqlServer
 			{
 				CheckOpen();
 				
-				InternalConnection innerConnection = InnerConnection as InternalConnection;
+				NativeInnerConnection innerConnection = InnerConnection as NativeInnerConnection;
 				if(innerConnection == null)
 					throw new InvalidOperationException(ResourceMessages.GetString("ConnectionNotInit"));
 
@@ -210,9 +210,9 @@ namespace Devart.Data.SqlServer
                 // A null name picks the unnamed overload; the public named overloads reject null
                 // before reaching here, so only the unnamed path passes null.
                 if (transactionName == null)
-                    nativeTransaction = innerConnection.BeginTransaction(isolationLevel);
+                    nativeTransaction = innerConnection.BeginDbTransaction(isolationLevel);
                 else
-                    nativeTransaction = innerConnection.BeginTransaction(isolationLevel, transactionName);
+                    nativeTransaction = innerConnection.BeginNamedTransaction(isolationLevel, transactionName);
                 Utils.CheckArgumentNull(nativeTransaction, "nativeTransaction");
 
 				// The changing and changed notifications wrap the assignment, so listeners see the
@@ -232,7 +232,7 @@ namespace Devart.Data.SqlServer
 			{
 				// Only native SqlClient exceptions are converted here; other exceptions pass
 				// through as they are.
-				throw SqlException.GetSqlException(ex);
+				throw SqlException.Wrap(ex);
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace Devart.Data.SqlServer
 			        }
 			        catch (Exception ex)
 			        {
-			            Exception sqlEx = SqlException.GetSqlException(ex);
+			            Exception sqlEx = SqlException.Wrap(ex);
 			            RetryMode retryMode = LocalFailoverManager.DoLocalFailoverEvent(this, ConnectionLostCause.TransactionError,
 			                RetryMode.TransactionError, sqlEx);
 			            
@@ -349,7 +349,7 @@ namespace Devart.Data.SqlServer
 				if (ConnectionOptions == null)
 					return "";
 
-				return ConnectionOptions.GetUserId();
+				return ConnectionOptions.UserId;
 			}
 			set
 			{
@@ -376,7 +376,7 @@ namespace Devart.Data.SqlServer
 				if (ConnectionOptions == null)
 					return "";
 
-				return ConnectionOptions.GetPassword();
+				return ConnectionOptions.Password;
 			}
 			set
 			{
@@ -409,7 +409,7 @@ namespace Devart.Data.SqlServer
 				if (ConnectionOptions == null)
 					return "";
 
-				return ConnectionOptions.GetDataSource();
+				return ConnectionOptions.DataSource;
 			}
 			set
 			{
@@ -441,13 +441,13 @@ namespace Devart.Data.SqlServer
 			{
 				// While an inner connection exists, the database name comes from it, so it follows
 				// ChangeDatabase calls; otherwise it comes from the connection string.
-				if (InnerConnection is InternalConnection)
-					return ((InternalConnection)InnerConnection).GetDatabase();
+				if (InnerConnection is NativeInnerConnection)
+					return ((NativeInnerConnection)InnerConnection).CurrentDatabase;
 
 				if (ConnectionOptions == null)
 					return "";
 
-				return ConnectionOptions.GetDatabase();
+				return ConnectionOptions.Database;
 			}
 			set
 			{
@@ -471,7 +471,7 @@ namespace Devart.Data.SqlServer
 			{
 				// 15 seconds is used when no options are set or the key is absent.
 				if (ConnectionOptions != null)
-					return ConnectionOptions.GetConnectionTimeout("Connection Timeout", 15);
+					return ConnectionOptions.ConnectionTimeout;
 				else
 					return 15;
 			}
@@ -517,7 +517,7 @@ namespace Devart.Data.SqlServer
 		[ResourceKey("DbConnection_ServerVersion")]
 		public override string ServerVersion
 		{
-			get { return InnerConnection.GetServerVersion(); }
+			get { return InnerConnection.ServerVersionString; }
 		}
 
 		[Category("Login")]
@@ -530,7 +530,7 @@ namespace Devart.Data.SqlServer
 				if (ConnectionOptions == null)
 					return "";
 
-				return ConnectionOptions.GetWorkstationId();
+				return ConnectionOptions.WorkstationId;
 			}
 			set
 			{
@@ -557,7 +557,7 @@ namespace Devart.Data.SqlServer
 				// Applied immediately only while open; otherwise Open applies the stored value
 				// later.
 				if (State == ConnectionState.Open)
-					SqlInnerConnection.EnableStatistics(this._enabled);
+					SqlInnerConnection.SetStatisticsEnabled(this._enabled);
 			}
 		}
 
@@ -574,7 +574,7 @@ namespace Devart.Data.SqlServer
 			{
 				this._fireInfoMessageEventOnUserErrors = value;
 				if (State == ConnectionState.Open)
-					SqlInnerConnection.FireInfoMessageEventOnUserErrorsIs(this._fireInfoMessageEventOnUserErrors);
+					SqlInnerConnection.SetFireInfoOnUserErrors(this._fireInfoMessageEventOnUserErrors);
 			}
 		}
 		[Category("Initialization")]
@@ -598,8 +598,8 @@ namespace Devart.Data.SqlServer
         protected override void Reconnect()
         {
             // The inner connection is told it was lost before closing, then a fresh open follows.
-            if (InnerConnection is InternalConnection)
-                ((InternalConnection)InnerConnection).OnLostConnection();
+            if (InnerConnection is NativeInnerConnection)
+                ((NativeInnerConnection)InnerConnection).DoomConnection();
 
             Close();
             Open();
@@ -692,9 +692,9 @@ namespace Devart.Data.SqlServer
 			get { return this.sqlTransaction; }
 		}
 
-		private ConnectionOptions ConnectionOptions
+		internal new EnumConverter ConnectionOptions
 		{
-			get { return (ConnectionOptions)base.ConnectionOptions; }
+			get { return (EnumConverter)base.ConnectionOptions; }
 			set { base.ConnectionOptions = value; }
 		}
 		#endregion
@@ -702,15 +702,15 @@ namespace Devart.Data.SqlServer
 		#region Public Properties
 		public System.Data.SqlClient.SqlConnection NativeConnection
 		{
-			get { return this.SqlInnerConnection.GetSqlConnection(); }
+			get { return this.SqlInnerConnection.ProviderConnection; }
 		}
-		internal InternalConnection SqlInnerConnection
+		internal NativeInnerConnection SqlInnerConnection
 		{
 			get
 			{
-				if(!(this.InnerConnection is InternalConnection))
+				if(!(this.InnerConnection is NativeInnerConnection))
 					throw new InvalidOperationException(ResourceMessages.GetString("ConnectionNotInit"));
-				return (InternalConnection)this.InnerConnection;
+				return (NativeInnerConnection)this.InnerConnection;
 			}
 		}
 

@@ -431,7 +431,7 @@ namespace Devart.Data.SqlServer
 
 		/// <summary>
 		/// The indexer goes through GetIndex, not through _validKeywords directly, so the spellings
-		/// it accepts come from ConnectionOptions.KeywordSynonyms and can differ from those
+		/// it accepts come from EnumConverter.KeywordMap and can differ from those
 		/// accepted by TryGetValue, ContainsKey and Remove.
 		/// </summary>
 		public override object this[string keyword]
@@ -568,7 +568,7 @@ namespace Devart.Data.SqlServer
 					InitializationCommand = ValueConverter.ToString(value);
 					break;
 				case Keywords.ApplicationIntent:
-					ApplicationIntent = ConnectionOptions.ToApplicationIntent(value);
+					ApplicationIntent = EnumConverter.ParseApplicationIntent(value);
 					break;
 				case Keywords.MultiSubnetFailover:
 					MultiSubnetFailover = ValueConverter.ToBoolean(value);
@@ -583,10 +583,10 @@ namespace Devart.Data.SqlServer
 					connectRetryInterval = ValueConverter.ToInt32(value);
 					break;
 				case Keywords.ColumnEncryptionSetting:
-					ColumnEncryptionSetting = ConnectionOptions.ToColumnEncryptionSetting(value);
+					ColumnEncryptionSetting = EnumConverter.ParseColumnEncryptionSetting(value);
 					break;
 				case Keywords.Authentication:
-					Authentication = ConnectionOptions.ToAuthenticationMethod(value);
+					Authentication = EnumConverter.ParseAuthenticationMethod(value);
 					break;
 				default:
 					throw new ArgumentException(ResourceMessages.GetString("KeywordNotSupported", keyword.ToString()));
@@ -594,14 +594,14 @@ namespace Devart.Data.SqlServer
 		}
 
 		/// <summary>
-		/// Resolves a keyword in two steps: ConnectionOptions.KeywordSynonyms maps the given
+		/// Resolves a keyword in two steps: EnumConverter.KeywordMap maps the given
 		/// spelling to a name, and that name is then looked up in _validKeywords. An unknown
 		/// spelling throws ArgumentException, while a spelling known to KeywordSynonyms but absent
 		/// from _validKeywords throws NotImplementedException instead.
 		/// </summary>
 		private Keywords GetIndex(string keyword)
 		{
-			object o = ConnectionOptions.KeywordSynonyms[keyword];
+			object o = EnumConverter.KeywordMap[keyword];
 			if (o == null)
 				throw new ArgumentException(ResourceMessages.GetString("KeywordNotSupported", keyword));
 			object val = _validKeywords[o.ToString()];
@@ -1417,11 +1417,11 @@ namespace Devart.Data.SqlServer
 			// back to text on write, so the connection string stores the text form.
 			get
 			{
-				return ConnectionOptions.ToAuthenticationMethod(authentication);
+				return EnumConverter.ParseAuthenticationMethod(authentication);
 			}
 			set
 			{
-				string valueInString = ConnectionOptions.ToAuthenticationString(value);
+				string valueInString = EnumConverter.FormatAuthenticationMethod(value);
 				SetAt("Authentication", valueInString);
 				authentication = valueInString;
 			}

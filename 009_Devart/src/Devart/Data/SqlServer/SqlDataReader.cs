@@ -1063,12 +1063,12 @@ namespace Devart.Data.SqlServer
 
     public override DateTimeOffset GetDateTimeOffset(int i)
     {
-      return FrameworkSpecificFactory.Instance().GetDateTimeOffset(innerDataReader, i);
+      return FrameworkSpecificFactory.Instance.ReadDateTimeOffset(innerDataReader, i);
     }
 
     public TimeSpan GetTimeSpan(int i)
     {
-      return FrameworkSpecificFactory.Instance().GetTimeSpan(innerDataReader, i);
+      return FrameworkSpecificFactory.Instance.ReadTimeSpan(innerDataReader, i);
     }
 
     public TimeSpan GetTimeSpan(string name)

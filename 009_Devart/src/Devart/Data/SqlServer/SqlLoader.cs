@@ -295,7 +295,7 @@ namespace Devart.Data.SqlServer
       if (bulkCopy == null)
       {
         bulkCopy = new SqlBulkCopy(Connection, SqlBulkCopyOptions.Default, transaction);
-        bulkCopy.BulkCopyTimeout = ((ConnectionOptions)((DbConnectionBase)Connection).ConnectionOptions).DefaultCommandTimeout();
+        bulkCopy.BulkCopyTimeout = ((EnumConverter)((DbConnectionBase)Connection).ConnectionOptions).DefaultCommandTimeout;
       }
       sqlBulkCopy = bulkCopy;
     }

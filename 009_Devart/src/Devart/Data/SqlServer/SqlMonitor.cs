@@ -20,7 +20,7 @@ namespace Devart.Data.SqlServer
     /// <summary>
     /// These forward to whichever instance is active, which may be null when none is.
     /// </summary>
-    internal static void TraceDisconnect(MonitorTracePoint tracePoint, InternalConnection connection)
+    internal static void TraceDisconnect(MonitorTracePoint tracePoint, NativeInnerConnection connection)
     {
       DbMonitor.OnDisconnect(SingletonInstance, tracePoint, connection);
     }

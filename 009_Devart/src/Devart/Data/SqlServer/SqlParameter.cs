@@ -451,7 +451,7 @@ namespace Devart.Data.SqlServer
             sqlPar.XmlSchemaCollectionOwningSchema = _xmlSchemaCollectionOwningSchema;
             // An empty TypeName is not applied.
             if (!Utils.IsEmpty(this._typeName))
-                SqlProviderHelper.Instance().ApplyTypeName(sqlPar, this._typeName);
+                FrameworkSpecificFactory.Instance.SetTypeName(sqlPar, this._typeName);
             sqlPar.Offset = this.Offset;
             return sqlPar;
         }

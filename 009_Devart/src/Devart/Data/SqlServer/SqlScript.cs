@@ -18,7 +18,7 @@ namespace Devart.Data.SqlServer
   public class SqlScript : DbScript
   {
     /// <summary>
-    /// Token kind codes compared with SqlToken.Kind; they must match the codes the tokenizer
+    /// Token kind codes compared with SqlToken.Code; they must match the codes the tokenizer
     /// assigns.
     /// </summary>
     private const int SemicolonCode = 17393;
@@ -30,10 +30,10 @@ namespace Devart.Data.SqlServer
     private const int CreateCode = 2025;
     private const int DropCode = 2026;
     private const int AlterCode = 2027;
-    private const int SetCode = 7859;
+    private const int SetCode = 9257;
     private const int TruncateCode = 2034;
-    private const int ExecuteCode = 2035;
-    private const int IfCode = 2032;
+    private const int ExecuteCode = 7859;
+    private const int IfCode = 9244;
 
     /// <summary>
     /// Replays of cpt still to return; 0 means parse the next statement.
@@ -65,7 +65,7 @@ namespace Devart.Data.SqlServer
     /// Initializes a new instance of the SqlScript class with the specified SQL text and connection.
     /// </summary>
     public SqlScript(string scriptText, SqlConnection connection) : 
-      base(new SqlTokenizer(scriptText, TokenizerSettings.SymbolCodes, TokenizerSettings.KeywordCodes, TokenizerFlags.Data))
+      base(new SqlTokenizer(scriptText, SqlKeywordCodes.SymbolCodes, SqlKeywordCodes.KeywordCodes, TokenizerFlags.Data))
     {
       Connection = connection;
       ScriptText = scriptText;
@@ -89,7 +89,7 @@ namespace Devart.Data.SqlServer
     /// Initializes a new instance of the SqlScript class with the specified stream with SQL text and connection.
     /// </summary>
     public SqlScript(Stream stream, SqlConnection connection) : 
-      base(new SqlTokenizer(new StreamReader(stream, Encoding.Default), TokenizerSettings.SymbolCodes, TokenizerSettings.KeywordCodes, TokenizerFlags.Data))
+      base(new SqlTokenizer(new StreamReader(stream, Encoding.Default), SqlKeywordCodes.SymbolCodes, SqlKeywordCodes.KeywordCodes, TokenizerFlags.Data))
     {
       Connection = connection;
     }
@@ -98,7 +98,7 @@ namespace Devart.Data.SqlServer
     /// Initializes a new instance of the SqlScript class with the specified TextReader with SQL text and connection.
     /// </summary>
     public SqlScript(TextReader reader, SqlConnection connection) : 
-      base(new SqlTokenizer(reader, TokenizerSettings.SymbolCodes, TokenizerSettings.KeywordCodes, TokenizerFlags.Data))
+      base(new SqlTokenizer(reader, SqlKeywordCodes.SymbolCodes, SqlKeywordCodes.KeywordCodes, TokenizerFlags.Data))
     {
       Connection = connection;
     }
@@ -174,26 +174,26 @@ namespace Devart.Data.SqlServer
       if (rpt == 0)
       {
         SqlToken tok = Reader.Peek();
-        if (Reader.Next().Kind == SemicolonCode || 
-            tok.Kind == SemicolonCode && tok.Type != SqlTokenType.eof)
+        if (Reader.Next().Code == SemicolonCode || 
+            tok.Code == SemicolonCode && tok.TokenType != SqlTokenType.End)
         {
           // -1 means no count; 0 and 1 fall through as well and cause no replay.
           int cpcnt = -1;
           tok = GetTransactSQLToken(false, true);
-          while (tok.Kind == SemicolonCode)
+          while (tok.Code == SemicolonCode)
           {
             if (Reader.GetPending() != null)
               Reader.ClearPending();
 
             tok = GetTransactSQLToken(false, true);
           }
-          if (tok.Type != SqlTokenType.eof)
+          if (tok.TokenType != SqlTokenType.End)
           {
             string str = tok.ToString().Trim();
             if (System.String.IsNullOrEmpty(str) == false && Utils.TryParse(str, out cpcnt))
             {
               SqlToken tok2 = Reader.Peek();
-              while (tok2.Type != SqlTokenType.eof && tok2.Type == SqlTokenType.Space)
+              while (tok2.TokenType != SqlTokenType.End && tok2.TokenType == SqlTokenType.Space)
               {
                 tok = Reader.Read();
                 tok2 = Reader.Peek();
@@ -218,17 +218,17 @@ namespace Devart.Data.SqlServer
         SqlToken tok1 = tok;
         // The kind comes from the first token that is neither space nor comment, so leading
         // comments do not change it.
-        SqlToken tok0 = tok.Type != SqlTokenType.Space && tok.Type != SqlTokenType.Comment ? tok : null;
+        SqlToken tok0 = tok.TokenType != SqlTokenType.Space && tok.TokenType != SqlTokenType.Comment ? tok : null;
         do
         {
           tok1 = GetTransactSQLToken();
-          if (tok0 == null && tok1.Type != SqlTokenType.Space && tok1.Type != SqlTokenType.Comment)
+          if (tok0 == null && tok1.TokenType != SqlTokenType.Space && tok1.TokenType != SqlTokenType.Comment)
             tok0 = tok1;
           // A statement ends at end of input, at a semicolon, or at a GO keyword that is followed
           // by end of input or by a token ending past it.
-          if (tok1.Type == SqlTokenType.eof || tok1.Kind == SemicolonCode || 
-              (tok1.Kind == GoCode && tok1.EndKeyWord == tok1.StartPos && 
-              (Reader.Peek().Type == SqlTokenType.eof || Reader.Peek().EndPos > tok1.EndPos)))
+          if (tok1.TokenType == SqlTokenType.End || tok1.Code == SemicolonCode || 
+              (tok1.Code == GoCode && tok1.EndKeyWord == tok1.StartPos && 
+              (Reader.Peek().TokenType == SqlTokenType.End || Reader.Peek().EndPos > tok1.EndPos)))
           {
             // An empty span, such as two terminators in a row, yields no statement, and the scan
             // goes on.
@@ -252,7 +252,7 @@ namespace Devart.Data.SqlServer
             }
           }
         }
-        while (tok1.Type != SqlTokenType.eof);
+        while (tok1.TokenType != SqlTokenType.End);
 
         stmt = null;
         // Clears the remembered statement so that a count at the end of the script replays
@@ -289,11 +289,11 @@ namespace Devart.Data.SqlServer
     {
       SqlToken tok = Reader.Read();
       // Skips spaces, and comments when skipComments is set; stops at end of input.
-      while (tok.Type != SqlTokenType.eof && (tok.Type == SqlTokenType.Space || skipComments && tok.Type == SqlTokenType.Comment))
+      while (tok.TokenType != SqlTokenType.End && (tok.TokenType == SqlTokenType.Space || skipComments && tok.TokenType == SqlTokenType.Comment))
       {
         tok = Reader.Read();
         // With lookInBuffer, stops early at a token ending past the reader's current token.
-        if (lookInBuffer && (!skipComments || tok.Type != SqlTokenType.Comment) && tok.EndPos > Reader.GetCurrent().EndPos)
+        if (lookInBuffer && (!skipComments || tok.TokenType != SqlTokenType.Comment) && tok.EndPos > Reader.GetCurrent().EndPos)
           break;
       }
       return tok;
@@ -307,7 +307,7 @@ namespace Devart.Data.SqlServer
 
     private static SqlStatementType GetStatementType(SqlToken tok)
     {
-      switch (tok.Kind)
+      switch (tok.Code)
       {
         case SelectCode:
           return SqlStatementType.Select;
@@ -350,7 +350,7 @@ namespace Devart.Data.SqlServer
       // Without a connection or its options, the base default timeout applies.
       if (Connection != null && Connection.ConnectionOptions != null)
       {
-        return ((ConnectionOptions)Connection.ConnectionOptions).DefaultCommandTimeout();
+        return Connection.ConnectionOptions.DefaultCommandTimeout;
       }
       else
         return base.GetDefaultCommandTimeout();

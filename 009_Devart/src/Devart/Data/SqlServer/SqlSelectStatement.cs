@@ -232,8 +232,8 @@ namespace Devart.Data.SqlServer
     /// <returns>lexer object.</returns>
     protected override object CreateLexer()
     {
-      SqlTokenizer res = new SqlTokenizer(text, TokenizerSettings.SymbolCodes,
-        TokenizerSettings.KeywordCodes, fOptionalParserStates);
+      SqlTokenizer res = new SqlTokenizer(text, SqlKeywordCodes.SymbolCodes,
+        SqlKeywordCodes.KeywordCodes, fOptionalParserStates);
       // The invariant decimal separator makes numeric literals tokenize the same way under every
       // culture.
       res.SetDecimalSeparator(System.Globalization.NumberFormatInfo.InvariantInfo.NumberDecimalSeparator);
