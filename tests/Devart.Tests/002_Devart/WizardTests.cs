@@ -184,7 +184,6 @@ namespace Devart.Tests.Wizards
           busy = true;
           try
           {
-            Console.Error.WriteLine("tick " + queue.Count + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + x.Visible)));
             if (queue.Count > 0 && queue.Peek()(form))
               queue.Dequeue();
             else if (DateTime.Now > deadline)
@@ -232,7 +231,6 @@ namespace Devart.Tests.Wizards
 
     private static bool On(TestWizard wizard, string pageId)
     {
-      Console.Error.WriteLine("page " + wizard.PageId + " runs " + wizard.Runs + " " + string.Join(";", wizard.Log));
       return wizard.PageId == pageId;
     }
 
@@ -417,16 +415,16 @@ namespace Devart.Tests.Wizards
       wizard.Closed += (s, e) =>
       {
         closed = true;
-        Console.Error.WriteLine("closed event");
-        Application.ExitThread();
       };
       Ui.Run(() =>
       {
         returned = wizard.Execute();
         stateAtReturn = returned.State;
-        Console.Error.WriteLine("modeless returned " + stateAtReturn);
-        Application.Run();
-        Console.Error.WriteLine("run ended");
+        while (!closed)
+        {
+          Application.DoEvents();
+          Thread.Sleep(10);
+        }
         return null;
       },
         f => On(wizard, "one") && Ui.Click(f, "btFinish"),

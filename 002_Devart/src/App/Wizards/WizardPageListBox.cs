@@ -18,6 +18,8 @@ namespace App.Wizards
         private Color selectionBackColor = Color.Black;
         private Color selectionTextColor = Color.White;
         private Color disabledTextColor = SystemColors.Control;
+        private Color buttonColor = SystemColors.Control;
+        private bool move;
 
         private bool handCursorEnabled = true;
         private int pressedIndex = -1;
@@ -160,6 +162,19 @@ namespace App.Wizards
             selectionTextColor = value;
         }
 
+        public void SetButtonColor(Color value)
+        {
+            buttonColor = value;
+        }
+
+        /// <summary>
+        /// When set, the selection follows the mouse over pages that can be opened.
+        /// </summary>
+        public void SetMove(bool value)
+        {
+            move = value;
+        }
+
         public Color GetDisabledTextColor()
         {
             return disabledTextColor;
@@ -245,7 +260,7 @@ namespace App.Wizards
             if (!selected)
             {
                 using (SolidBrush backBrush =
-                    new SolidBrush(this.BackColor))
+                    new SolidBrush(e.Index == pressedIndex ? buttonColor : this.BackColor))
                 {
                     e.Graphics.FillRectangle(
                         backBrush,
@@ -342,6 +357,12 @@ namespace App.Wizards
             }
 
             UpdateHoverItem(index);
+
+            if (move && index >= 0 && index != SelectedIndex
+                && IsNavigationAllowed(index))
+            {
+                SelectedIndex = index;
+            }
         }
 
         /// <summary>
@@ -398,6 +419,10 @@ namespace App.Wizards
                 if (pressedIndex < 0 || pressedIndex >= Items.Count)
                 {
                     pressedIndex = -1;
+                }
+                else
+                {
+                    RedrawItem(pressedIndex);
                 }
             }
         }

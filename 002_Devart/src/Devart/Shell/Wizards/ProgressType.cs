@@ -21,6 +21,10 @@ namespace Devart.Shell.Wizards
 		/// <summary>
 		/// The double progress bar.
 		/// </summary>
-		DoubleBar
+		DoubleBar,
+		/// <summary>
+		/// The rotating circle.
+		/// </summary>
+		RotatingCircle
 	}
 }

@@ -142,7 +142,7 @@ namespace Devart.Shell.Wizards
         [MethodImpl(MethodImplOptions.NoInlining)]
         private HslColor GetColor(IVisualStyleService visualStyle, SkinColors color, float coef)
         {
-            Color baseColor = visualStyle.GetColor(SkinColors.Layout1);
+            Color baseColor = visualStyle.GetColor(color);
             HslColor sel = new HslColor(baseColor);
             sel.Luminosity *= coef;
             return sel;
