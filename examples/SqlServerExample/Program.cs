@@ -34,9 +34,132 @@ namespace SqlServerExample
       Parameters();
       Exceptions();
       LoaderColumns();
-      // Server part: with a server on 127.0.0.1 (stubs/TdsServer) the same connection string is
-      // opened here and the script, commands and tables above run against it.
+      ServerJobs(args);
       return 0;
+    }
+
+    /// <summary>
+    /// Runs the server jobs against the stand-in server of stubs/TdsServer: the one given with
+    /// --server host,port, or one started here on a free port of 127.0.0.1.
+    /// </summary>
+    private static void ServerJobs(string[] args)
+    {
+      Title("Server jobs");
+      TdsServer.Server server = null;
+      string dataSource;
+      int at = Array.IndexOf(args, "--server");
+      if (at >= 0 && at + 1 < args.Length)
+        dataSource = args[at + 1];
+      else
+      {
+        server = new TdsServer.Server();
+        server.Start(0);
+        dataSource = "127.0.0.1," + server.Port;
+        Console.WriteLine("Stand-in server started on " + dataSource);
+      }
+      string connectionString = "Data Source=" + dataSource + ";Initial Catalog=Shop;User ID=sa;Password=sa";
+      try
+      {
+        // The table is made with plain SqlClient: the provider's commands stop under Mono (see Query).
+        Plain(connectionString, "create table if not exists Dept (Id int primary key, Name nvarchar(50))");
+        Plain(connectionString, "delete from Dept");
+        using (SqlConnection connection = new SqlConnection(connectionString))
+        {
+          connection.Open();
+          Console.WriteLine("Open: State={0} ServerVersion={1} Database={2}", connection.State, connection.ServerVersion, connection.Database);
+          Load(connection, null, 1, "Sales", 2, "R&D");
+          Console.WriteLine("SqlLoader loaded 2 rows");
+
+          SqlTransaction transaction = connection.BeginTransaction();
+          Load(connection, transaction, 3, "Dropped");
+          transaction.Rollback();
+          transaction = connection.BeginTransaction();
+          Load(connection, transaction, 4, "Support");
+          transaction.Commit();
+          Console.WriteLine("Row 3 loaded in a rolled back transaction, row 4 in a committed one");
+
+          try
+          {
+            Load(connection, null, 4, "Again");
+          }
+          catch (SqlException ex)
+          {
+            Console.WriteLine("Duplicate key: SqlException Number={0}", ex.Number);
+            foreach (SqlError error in ex.Errors)
+              Console.WriteLine("  Error {0} class {1}: {2}", error.Number, error.Class, error.Message);
+          }
+
+          connection.ChangeDatabase("Archive");
+          Console.WriteLine("ChangeDatabase: Database={0}", connection.Database);
+          connection.ChangeDatabase("Shop");
+          Query(connection);
+          connection.Close();
+          SqlConnection.ClearPool(connection);
+          Console.WriteLine("Closed, pool cleared: State={0}", connection.State);
+        }
+        Console.WriteLine("Rows on the server (read back with System.Data.SqlClient):");
+        using (System.Data.SqlClient.SqlConnection check = new System.Data.SqlClient.SqlConnection(connectionString))
+        using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("select Id, Name from Dept order by Id", check))
+        {
+          check.Open();
+          using (IDataReader reader = command.ExecuteReader())
+            while (reader.Read())
+              Console.WriteLine("  {0} {1}", reader.GetInt32(0), reader.GetString(1));
+        }
+      }
+      finally
+      {
+        SqlConnection.ClearAllPools();
+        System.Data.SqlClient.SqlConnection.ClearAllPools();
+        if (server != null)
+          server.Stop();
+      }
+    }
+
+    private static void Plain(string connectionString, string sql)
+    {
+      using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(connectionString))
+      using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand(sql, connection))
+      {
+        connection.Open();
+        command.ExecuteNonQuery();
+      }
+    }
+
+    private static void Load(SqlConnection connection, SqlTransaction transaction, params object[] rows)
+    {
+      SqlLoader loader = new SqlLoader("Dept", connection);
+      loader.Columns.Add("Id", typeof(int));
+      loader.Columns.Add("Name", typeof(string));
+      loader.Transaction = transaction;
+      loader.Open();
+      for (int i = 0; i < rows.Length; i += 2)
+      {
+        loader.SetValue(0, rows[i]);
+        loader.SetValue(1, rows[i + 1]);
+        loader.NextRow();
+      }
+      loader.Close();
+    }
+
+    /// <summary>
+    /// Under Mono every command of the provider stops where SqlServerCommon sets the SqlClient
+    /// command's NotificationAutoEnlist, whose setter Mono does not implement.
+    /// </summary>
+    private static void Query(SqlConnection connection)
+    {
+      SqlCommand command = new SqlCommand("select Id, Name from Dept order by Id", connection);
+      try
+      {
+        using (SqlDataReader reader = command.ExecuteReader())
+          while (reader.Read())
+            Console.WriteLine("  {0} {1}", reader.GetInt32(0), reader.GetString(1));
+      }
+      catch (NotImplementedException ex)
+      {
+        Console.WriteLine("SqlCommand.ExecuteReader stopped: {0}: {1}", ex.GetType().FullName, ex.Message);
+        Console.WriteLine("  " + ex.StackTrace.Split('\n')[0].Trim());
+      }
     }
 
     private static void Title(string text)

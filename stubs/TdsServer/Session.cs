@@ -353,6 +353,8 @@ namespace TdsServer
                 w.Write((byte)0x01);
                 w.Write(0);
                 w.Write((ushort)0x0001);
+                if (p.Type.IsString)
+                    p.Type.Collation = TdsType.ServerCollation;
                 p.Type.Write(w);
                 p.Type.WriteValue(w, value);
             }

@@ -130,6 +130,8 @@ namespace Devart.Common
       get { return doomed; }
     }
 
+    internal string PoolKey;
+
     internal DateTime Created
     {
       get { return created; }
@@ -263,7 +265,7 @@ namespace Devart.Common
     {
       if (connection.IsDoomed || connection.CurrentState != ConnectionState.Open)
         return false;
-      Pool pool = FindPool(connection.ConnectionOptions);
+      Pool pool = FindPool(connection.PoolKey);
       if (pool != null && pool.Info != null && pool.Info.ConnectionLifetime > 0)
         return (DateTime.UtcNow - connection.Created).TotalSeconds < pool.Info.ConnectionLifetime;
       return true;
@@ -292,12 +294,12 @@ namespace Devart.Common
       return CreateCommandWrapper(connectionString, null);
     }
 
-    private Pool FindPool(DbConnectionOptions options)
+    private Pool FindPool(string key)
     {
-      if (options == null)
+      if (key == null)
         return null;
       lock (pools)
-        return (Pool)pools[options.ToString()];
+        return (Pool)pools[key];
     }
 
     internal ConnectionBase GetConnection(DbConnectionBase owner)
@@ -310,12 +312,12 @@ namespace Devart.Common
       {
         lock (pools)
         {
-          pool = (Pool)pools[options.ToString()];
+          pool = (Pool)pools[owner.ConnectionString];
           if (pool == null)
           {
             pool = new Pool();
             pool.Info = info;
-            pools[options.ToString()] = pool;
+            pools[owner.ConnectionString] = pool;
           }
           while (pool.Idle.Count > 0 && connection == null)
           {
@@ -333,6 +335,7 @@ namespace Devart.Common
         if (pool != null && pool.Key == null)
           pool.Key = CreateConnectionStringInfo(connection);
       }
+      connection.PoolKey = owner.ConnectionString;
       connection.AttachProxy(owner);
       connection.Open();
       return connection;
@@ -341,7 +344,7 @@ namespace Devart.Common
     internal void ReleaseConnection(ConnectionBase connection, object transaction)
     {
       connection.Close(transaction);
-      Pool pool = FindPool(connection.ConnectionOptions);
+      Pool pool = FindPool(connection.PoolKey);
       lock (pools)
       {
         if (pool != null && pools.ContainsValue(pool) && pool.Idle.Count < pool.Info.MaxPoolSize && CanUseConnection(connection))
@@ -373,10 +376,10 @@ namespace Devart.Common
       Pool pool;
       lock (pools)
       {
-        pool = FindPool(connection.ConnectionOptions);
+        pool = FindPool(connection.ConnectionString);
         if (pool == null)
           return;
-        pools.Remove(connection.ConnectionOptions.ToString());
+        pools.Remove(connection.ConnectionString);
       }
       foreach (ConnectionBase idle in pool.Idle.ToArray())
         idle.Dispose();

@@ -166,6 +166,26 @@ namespace Devart.Common
       keyRows = (DataRow[])keys.ToArray(typeof(DataRow));
     }
 
+    /// <summary>
+    /// Opens a closed connection of the select command for the schema query and closes it again.
+    /// </summary>
+    protected override DataTable GetSchemaTable(DbCommand sourceCommand)
+    {
+      DbConnection connection = sourceCommand.Connection;
+      bool wasClosed = connection != null && connection.State == ConnectionState.Closed;
+      if (wasClosed)
+        connection.Open();
+      try
+      {
+        return base.GetSchemaTable(sourceCommand);
+      }
+      finally
+      {
+        if (wasClosed)
+          connection.Close();
+      }
+    }
+
     private static bool IsTrue(DataRow row, string column)
     {
       if (!row.Table.Columns.Contains(column))
@@ -504,6 +524,9 @@ namespace Devart.Common
           e.Command = BuildDelete(false);
           break;
       }
+      if (e.Command != null)
+        foreach (DbParameter parameter in e.Command.Parameters)
+          parameter.Value = e.Row[parameter.SourceColumn, parameter.SourceVersion];
     }
   }
 }
