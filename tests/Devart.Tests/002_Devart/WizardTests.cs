@@ -157,6 +157,11 @@ namespace Devart.Tests.Wizards
       return (T)root.Controls.Find(name, true).Single();
     }
 
+    public static WizardForm Shown()
+    {
+      return Application.OpenForms.OfType<WizardForm>().FirstOrDefault(f => f.Visible);
+    }
+
     public static bool Click(Control root, string name)
     {
       Button button = Find<Button>(root, name);
@@ -178,13 +183,13 @@ namespace Devart.Tests.Wizards
         timer.Interval = 50;
         timer.Tick += (s, e) =>
         {
-          Form form = Application.OpenForms.OfType<WizardForm>().FirstOrDefault(f => f.Visible);
-          if (busy || form == null)
+          Form form = Shown();
+          if (busy)
             return;
           busy = true;
           try
           {
-            if (queue.Count > 0 && queue.Peek()(form))
+            if (form != null && queue.Count > 0 && queue.Peek()(form))
               queue.Dequeue();
             else if (DateTime.Now > deadline)
               throw new TimeoutException(queue.Count + " steps left");
@@ -193,13 +198,17 @@ namespace Devart.Tests.Wizards
           {
             error = error ?? ex;
             queue.Clear();
-            form.Close();
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+              open.Close();
           }
           finally
           {
             busy = false;
           }
         };
+        // An exception escaping an event handler fails the run instead of opening Mono's exception dialog.
+        ThreadExceptionEventHandler handler = (s, e) => error = error ?? e.Exception;
+        Application.ThreadException += handler;
         timer.Start();
         try
         {
@@ -210,7 +219,9 @@ namespace Devart.Tests.Wizards
           error = error ?? ex;
         }
         timer.Dispose();
+        Application.ThreadException -= handler;
       });
+      thread.IsBackground = true;
       thread.SetApartmentState(ApartmentState.STA);
       thread.Start();
       Assert.True(thread.Join(60000), "the wizard did not end");
@@ -311,7 +322,7 @@ namespace Devart.Tests.Wizards
       TestWizard wizard = new TestWizard();
       wizard.Work = w =>
       {
-        Ui.Click(Application.OpenForms.OfType<WizardForm>().Single(), "btCancel");
+        Ui.Click(Ui.Shown(), "btCancel");
         if (w.Aborted)
           throw new OperationCanceledException();
       };
@@ -382,7 +393,7 @@ namespace Devart.Tests.Wizards
       wizard.Work = w =>
       {
         w.Report("Main step", 40, "Sub step", 70);
-        Form f = Application.OpenForms.OfType<WizardForm>().Single();
+        Form f = Ui.Shown();
         main = Ui.Find<Control>(f, "lbOperations").Text;
         mainPosition = Ui.Find<ProgressBar>(f, "pbOperations").Value;
         sub = Ui.Find<Control>(f, "lbCurrentOperation").Text;
