@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Devart.Tests.Integration
 {
+    [Collection("WinForms")]
     public class QueryWindowTests
     {
         private class FrameViewEvents : IWindowFrameViewEvents

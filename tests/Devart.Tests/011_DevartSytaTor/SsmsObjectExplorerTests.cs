@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Devart.Tests.Integration
 {
+    [Collection("WinForms")]
     public class SsmsObjectExplorerTests
     {
         const string Server = "Data Source=srv01.corp;Initial Catalog=AdventureWorks;Integrated Security=True";
