@@ -3,6 +3,7 @@ using Devart.Shell;
 using Devart.Shell.Debugger;
 using Devart.Shell.LanguageService;
 using Devart.SytaTor;
+using SytaTorExample;
 using Xunit;
 
 namespace Devart.Tests.SytaTor

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Devart.Shell;
 using Devart.SytaTor;
 using Devart.SytaTor.DeclarationRepository;
+using SytaTorExample;
 using Xunit;
 
 namespace Devart.Tests.SytaTor
