@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Devart.SytaTor.DeclarationRepository
 {
   /// <summary>
-  /// Clone copies only TypeFilter; ScopeTypeFilter returns to its default in the copy.
+  /// Clone copies TypeFilter and ScopeTypeFilter.
   /// </summary>
   public class DeclarationSearchCriteria : IDeclarationSearchCriteria, ICloneable
   {
@@ -17,7 +17,7 @@ namespace Devart.SytaTor.DeclarationRepository
 
     public object Clone()
     {
-      return new DeclarationSearchCriteria(TypeFilter);
+      return new DeclarationSearchCriteria(TypeFilter) { ScopeTypeFilter = ScopeTypeFilter };
     }
   }
 
