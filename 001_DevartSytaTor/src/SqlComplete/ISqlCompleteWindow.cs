@@ -19,7 +19,7 @@ namespace Devart.SytaTor.SqlComplete
     NotArranged = 2,
 
     // Window is always on top (used by parameter info window, errors window) 
-    TopMost = 3
+    TopMost = 4
   }
 
   /// <summary>
