@@ -219,8 +219,8 @@ namespace App.Wizards
         /// </summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            // Index -1 is sent for an empty list, and RedrawItem can pass an index that is no
-            // longer valid, so these go to the default drawing.
+            // Index -1 is sent for an empty list, and an index that is no longer valid can also
+            // arrive, so these go to the default drawing.
             if (e.Index == -1 || e.Index >= Items.Count)
             {
                 base.OnDrawItem(e);
@@ -256,8 +256,8 @@ namespace App.Wizards
             }
 
             // A selected item already has its selection fill; filling it again with the back color
-            // would hide it. A hovered item that is not selected is refilled here as well.
-            if (!selected)
+            // would hide it. A highlighted hovered item keeps its selection fill as well.
+            if (!selected && !(useSelectionColors && highlightHoverItem && hoverIndex == e.Index))
             {
                 using (SolidBrush backBrush =
                     new SolidBrush(e.Index == pressedIndex ? buttonColor : this.BackColor))
@@ -469,9 +469,10 @@ namespace App.Wizards
         {
             base.OnKeyPress(e);
 
-            // Enter raises the click for the selected index without checking AllowNavigation; the
-            // index can be -1 when nothing is selected.
-            if (e.KeyChar == '\r')
+            // Enter raises the click for the selected index only when an item is selected and its
+            // page can be opened.
+            if (e.KeyChar == '\r' && this.SelectedIndex >= 0
+                && IsNavigationAllowed(this.SelectedIndex))
             {
                 RaisePageClicked(this.SelectedIndex);
             }
@@ -483,6 +484,11 @@ namespace App.Wizards
         /// </summary>
         private void RedrawItem(int index)
         {
+            if (index < 0 || index >= Items.Count)
+            {
+                return;
+            }
+
             using (Graphics graphics = this.CreateGraphics())
             {
                 DrawItemState state = (this.SelectedIndex == index) ?
