@@ -761,7 +761,8 @@ namespace Devart.Shell.Wizards {
         }
 
         pages.Clear(); pages = null;
-        fWizardForm.Dispose();
+        if (fWizardForm != null)
+          fWizardForm.Dispose();
       }
     }
 
@@ -895,9 +896,9 @@ namespace Devart.Shell.Wizards {
     /// <returns>Indicates whether a next or a previous page is available to show.</returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected virtual bool CanShowPage(bool forward, string currentPageId, string candidateId) {
-      // The default allows only backward moves before execution. Derived wizards must override
-      // this, or forward navigation never finds a page.
-      return !forward && !ExecutionStarted;
+      // The default allows every forward move, and backward moves only before execution. Derived
+      // wizards may override this to skip pages.
+      return forward || !ExecutionStarted;
     }
 
     /// <summary>
