@@ -954,13 +954,13 @@ namespace Devart.SqlBackupReader
         command.Parameters.AddWithValue("snapshot_isolation_state", (bootInfo.dbi_status & 0x100000) / 0x100000);
         command.Parameters.AddWithValue("is_broker_enabled", bootInfo.is_broker_enabled & 0x1);
 
-        // The high 32 bits count days from 1900-01-01, and the low 32 bits are added as 100 ns
-        // ticks. 0x0000000100000005 gives 1900-01-02 plus 5 ticks (500 ns).
+        // The high 32 bits count days from 1900-01-01, and the low 32 bits count 1/300-second
+        // units. 0x0000000100000003 gives 1900-01-02 plus 10 ms.
         long date = (long)(bootInfo.dbi_crdate / 0x100000000UL);
         long tick = (long)bootInfo.dbi_crdate & 0xFFFFFFFFL;
         DateTime origin = new DateTime(1900, 1, 1);
         origin = origin.AddDays(date);
-        origin = origin.AddTicks(tick);
+        origin = origin.AddTicks(tick * 100000L / 3);
         command.Parameters.AddWithValue("create_date", origin);
         var builder = new System.Text.StringBuilder();
         // Columns are not named in the INSERT, so the order of the AddWithValue calls above must
