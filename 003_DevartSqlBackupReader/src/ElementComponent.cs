@@ -42,6 +42,7 @@ namespace Devart.SqlBackupReader
 			: base(se)
 		{
 			this.typeComponent = se.typeComponent;
+			this.derivation = se.derivation;
 		}
 
 		public ElementComponent(DbDataReader reader, CacheBase cache)
