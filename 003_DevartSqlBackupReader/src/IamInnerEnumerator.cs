@@ -81,7 +81,7 @@ namespace Devart.SqlBackupReader
         if (this.singlePageIndex < 0)
           throw new InvalidOperationException("Enumurator not started");
 
-        if (this.extentIndex >= this.extentMapSize)
+        if (this.extentIndex >= this.extentMapSize * 8)
           throw new InvalidOperationException("Enumerator ended");
 
         return this.current;
@@ -126,8 +126,8 @@ namespace Devart.SqlBackupReader
         return true;
       }
 
-      // Setting extentIndex to the map size makes Current throw after the end.
-      this.extentIndex = this.extentMapSize;
+      // Setting extentIndex to the map's bit count makes Current throw after the end.
+      this.extentIndex = this.extentMapSize * 8;
       return false;
     }
 
