@@ -195,9 +195,9 @@ namespace Devart.SqlBackupReader
           // Pages are probed at 1, 9, 17 and so on while page+1 still fits. For example, a 10-page
           // area (81920 bytes) probes pages 1 and 9. The scan stops once boot info is found at
           // page 9 or later.
-          for (int page = 1; dataInfo.Size >= (page + 1) * pageSize; page += 8)
+          for (int page = 1; dataInfo.Size >= (page + 1) * (long)pageSize; page += 8)
           {
-            reader.BasePosition = dataInfo.Offset + page * pageSize;
+            reader.BasePosition = dataInfo.Offset + page * (long)pageSize;
             MdfPage mdfPage = new MdfPage(reader.ReadBytes(pageSize));
             if (mdfPage.PageAddress.PageId == 9 && mdfPage.PageType == MdfPageType.Boot)
             {
