@@ -287,6 +287,12 @@ namespace Devart.SqlBackupReader
         metadataConnection = null;
       }
 
+      if (pageService != null)
+      {
+        pageService.Dispose();
+        pageService = null;
+      }
+
       base.Dispose(disposing);
     }
   }
