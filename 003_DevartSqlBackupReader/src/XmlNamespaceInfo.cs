@@ -48,9 +48,9 @@ namespace Devart.SqlBackupReader
 
 		public override int GetHashCode()
 		{
-			// The prefix takes part in the hash, so two counting entries that Equals treats as
-			// equal, like "ns1" and "ns2", can still hash differently.
-			return this.prefix.GetHashCode() ^ this.namespaceName.GetHashCode() ^ this.include.GetHashCode() ^ this.schemaId.NamespaceId.GetHashCode();
+			// The prefix of a counting entry is left out of the hash, since Equals treats
+			// prefixes like "ns1" and "ns2" as equal.
+			return (this.countingNamespace ? 0 : this.prefix.GetHashCode()) ^ this.namespaceName.GetHashCode() ^ this.include.GetHashCode() ^ this.schemaId.NamespaceId.GetHashCode();
 		}
 	}
 }
