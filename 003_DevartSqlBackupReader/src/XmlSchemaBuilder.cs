@@ -558,10 +558,14 @@ namespace Devart.SqlBackupReader
 			if (xmlComponent.XmlSchemaId.NamespaceId == this.schemaId.NamespaceId || xmlComponent.HasScopingComponent)
 			{
 				XmlComponentNode scopingNode = this.shemaRootComponentNode;
-				// Ids above 65535 identify user components. If no node is found, the component
-				// falls back to the root.
+				// Ids above 65535 identify user components. If no node is found yet, the component
+				// is left for a later pass.
 				if (xmlComponent.Scoping_xml_component_id > 65535)
-					scopingNode = FindNode(this.shemaRootComponentNode, xmlComponent.Scoping_xml_component_id) ?? this.shemaRootComponentNode;
+				{
+					scopingNode = FindNode(this.shemaRootComponentNode, xmlComponent.Scoping_xml_component_id);
+					if (scopingNode == null)
+						return false;
+				}
 				Resolve(scopingNode, new XmlComponentNode(scopingNode, xmlComponent));
 				return true;
 			}
