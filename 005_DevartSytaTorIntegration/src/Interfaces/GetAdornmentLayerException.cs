@@ -12,7 +12,7 @@ namespace Devart.SytaTor.Integration.Interfaces
         /// The aggregate holds both causes, so a handler can inspect each attempt's failure
         /// separately.
         /// </summary>
-        public GetAdornmentLayerException(Exception mefException, Exception reflectionException): base("Impossible to add AdornmentLayer using reflection or receive from VS Mef", mefException, reflectionException, new InvalidCastException("ololo", new ArgumentOutOfRangeException("alala", new ArgumentNullException())))
+        public GetAdornmentLayerException(Exception mefException, Exception reflectionException): base("Impossible to add AdornmentLayer using reflection or receive from VS Mef", mefException, reflectionException)
         {
         }
     }
