@@ -223,7 +223,11 @@ namespace Devart.Shell
 
           int endPos;
           if (commandLine[nextPos] == '"')
+          {
             endPos = FindEndQuote(ref commandLine, nextPos);
+            if (endPos < 0)
+              endPos = commandLine.Length;
+          }
           else
           {
             endPos = commandLine.IndexOf(' ', nextPos);
@@ -411,7 +415,7 @@ namespace Devart.Shell
       // "b".
       if (string.IsNullOrEmpty(argument)) return argument;
       if (argument[0] != '"') return argument;
-      if (argument[argument.Length - 1] != '"') return argument;
+      if (argument.Length < 2 || argument[argument.Length - 1] != '"') return argument;
       if (argument.Length == 2) return String.Empty;
       StringBuilder result = new StringBuilder(argument);
       result.Remove(0, 1).Remove(result.Length - 1, 1);
