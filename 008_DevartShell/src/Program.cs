@@ -155,7 +155,10 @@ namespace Devart.Shell
 						currentDefinitions.Clear();
 						StreamReader sr = new StreamReader(inputFile, true);
 						if (cmdLine.HasOption("enc"))
+						{
+							sr.Peek();
 							encoding = sr.CurrentEncoding;
+						}
 
 						// Without /head, line starts at -1, so the first line of each input (its
 						// header) is counted as 0 and skipped.
@@ -217,7 +220,7 @@ namespace Devart.Shell
 								if (!currentMatchResult)
 									continue;
 								isNonPlatformOption = true;
-								string[] arr = s.Split(new char[] { ' ', '\t' });
+								string[] arr = s.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 								if (arr.Length == 2)
 								{
 									if (ListIndexOf(arr[1], optionIf) < 0)
@@ -239,7 +242,7 @@ namespace Devart.Shell
 								if (!currentMatchResult)
 									continue;
 								isNonPlatformOption = true;
-								string[] arr = s.Split(new char[] { ' ', '\t' });
+								string[] arr = s.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 								if (arr.Length == 2)
 								{
 									int index = ListIndexOf(arr[1], optionIf);
