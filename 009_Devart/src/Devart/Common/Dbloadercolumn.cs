@@ -35,7 +35,7 @@ namespace Devart.Common
       get { return name; }
       set 
       {
-        if (name == null)
+        if (value == null)
           throw new ArgumentNullException("name");
         name = value; 
       }
