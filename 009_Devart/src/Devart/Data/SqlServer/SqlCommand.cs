@@ -457,9 +457,10 @@ namespace Devart.Data.SqlServer
         }
       } // for end
 
-      // The old collection is cleared before the new one is installed. If no parameter was found,
-      // newSqlprm is null and SetSqlParameters only clears.
-      ClearParameters();
+      // The old collection is cleared only when no parameter was found. Otherwise SetSqlParameters
+      // copies matching parameters into the new collection before installing it.
+      if (newSqlprm == null)
+        ClearParameters();
       SetSqlParameters(newSqlprm);
     }
 
