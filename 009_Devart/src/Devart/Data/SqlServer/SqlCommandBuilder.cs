@@ -701,9 +701,10 @@ namespace Devart.Data.SqlServer
 				{
 					dataColumn.ReadOnly = true;
 				}
-				// The caller's table is kept unchanged so that RefreshSchema can derive the
+				// A copy of the adjusted table is kept so that RefreshSchema can derive the
 				// working copy again.
-				originalSchemaTable = schemaTable;
+				originalSchemaTable = dataTable.Clone();
+				SqlUtils.CopyRows(originalSchemaTable, dataTable.Rows);
 				this.schemaTable = GetUpdateSchemaTable(dataTable);
 			}
 			else
