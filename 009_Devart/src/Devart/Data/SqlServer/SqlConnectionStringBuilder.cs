@@ -85,6 +85,7 @@ namespace Devart.Data.SqlServer
 			replication = false;
 			trustServerCertificate = false;
 			typeSystemVersion = "Latest";
+			userID = "";
 			userInstance = false;
 			workstationID = "";
 			connectionLifetime = 0;
@@ -228,9 +229,8 @@ namespace Devart.Data.SqlServer
 		}
 
 		/// <summary>
-		/// The values are listed in Keywords order, but ConnectRetryCount and ConnectRetryInterval
-		/// are not included, so this array is two shorter than Keys and does not line up with it
-		/// position by position.
+		/// The values are listed in Keywords order, so this array has the same length as Keys and
+		/// lines up with it position by position.
 		/// </summary>
 		public override ICollection Values
 		{
@@ -244,7 +244,7 @@ namespace Devart.Data.SqlServer
 					TypeSystemVersion, UserID, UserInstance, WorkstationID, ConnectionLifetime,
 					ConnectionReset, LoadBalanceTimeout, MinPoolSize, MaxPoolSize, Pooling,
 					TransactionScopeLocal, ValidateConnection, DefaultCommandTimeout, InitializationCommand,
-					ApplicationIntent, MultiSubnetFailover, 
+					ApplicationIntent, MultiSubnetFailover, connectRetryCount, connectRetryInterval,
 					ColumnEncryptionSetting, Authentication
 				};
 			}
