@@ -120,14 +120,21 @@ namespace Devart.Data.SqlServer
     }
 
     /// <summary>
-    /// Only SelectCommand is copied into the clone. The other three commands and the table mappings
-    /// start empty.
+    /// The four commands and the table mappings are copied into the clone.
     /// </summary>
     object ICloneable.Clone()
     {
       SqlDataAdapter clone = new SqlDataAdapter();
       if (this.SelectCommand != null)
         clone.SelectCommand = (SqlCommand)((ICloneable)this.SelectCommand).Clone();
+      if (this.InsertCommand != null)
+        clone.InsertCommand = (SqlCommand)((ICloneable)this.InsertCommand).Clone();
+      if (this.UpdateCommand != null)
+        clone.UpdateCommand = (SqlCommand)((ICloneable)this.UpdateCommand).Clone();
+      if (this.DeleteCommand != null)
+        clone.DeleteCommand = (SqlCommand)((ICloneable)this.DeleteCommand).Clone();
+      foreach (DataTableMapping mapping in this.TableMappings)
+        clone.TableMappings.Add(((ICloneable)mapping).Clone());
       return clone;
     }
 
