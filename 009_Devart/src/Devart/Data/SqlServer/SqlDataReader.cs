@@ -250,6 +250,8 @@ namespace Devart.Data.SqlServer
           if (!nextResultIsBuffered)
           {
             hasRows = innerDataReader.Read();
+            if (!isHasRows)
+              nextResult = hasRows;
             // After any real Read, HasRows and EndOfData stop pre-reading and rely on the stored
             // results.
             isHasRows = true;
@@ -288,6 +290,10 @@ namespace Devart.Data.SqlServer
       // the next set.
       schemaTable = null;
       nullableGetValueColumns.Clear();
+      isHasRows = false;
+      hasRows = false;
+      nextResult = false;
+      nextResultIsBuffered = false;
 
       using (connection.LocalFailoverManager.StartUse())
       {
@@ -1055,7 +1061,7 @@ namespace Devart.Data.SqlServer
           nextResultIsBuffered = true;
         }
 
-        // Once any Read has happened, this returns the stored pre-read result. It is not refreshed
+        // Once any Read has happened, this returns the stored result of the first read. It is not refreshed
         // by later reads.
         return nextResult;
       }
