@@ -414,7 +414,10 @@ namespace Devart.Data.SqlServer
     /// </summary>
     protected override void CreateColumnsInternal(bool throwOnEmptySchemaTable) {
       base.CreateColumnsInternal(throwOnEmptySchemaTable);
-      foreach (DataRow row in GetSchemaTable().Rows)
+      DataTable fSchemaTable = GetSchemaTable();
+      if (fSchemaTable == null)
+        return;
+      foreach (DataRow row in fSchemaTable.Rows)
         if (row[SchemaTableColumn.IsKey] is bool && (bool)(row[SchemaTableColumn.IsKey]) &&
             row[SchemaTableColumn.AllowDBNull] is bool && (bool)(row[SchemaTableColumn.AllowDBNull])) {
           string columnName = row[SchemaTableColumn.ColumnName] as string;
