@@ -68,7 +68,11 @@ namespace Devart.Data.SqlServer
         internal void AttachToNative(System.Data.SqlClient.SqlCommand command)
         {
             if (m_dependency == null)
+            {
                 this.m_dependency = new System.Data.SqlClient.SqlDependency(command, m_options, m_timeout);
+                if (m_onChangeRefCount > 0)
+                    m_dependency.OnChange += m_sqlOnChange;
+            }
             else
                 m_dependency.AddCommandDependency(command);
         }
@@ -113,8 +117,9 @@ namespace Devart.Data.SqlServer
         /// </summary>
         private void AttachEventHandler()
         {
-            if (m_onChangeRefCount == 0)
-                NativeDependency.OnChange += m_sqlOnChange;
+            CheckDisposed();
+            if (m_onChangeRefCount == 0 && m_dependency != null)
+                m_dependency.OnChange += m_sqlOnChange;
             m_onChangeRefCount++;
         }
 
@@ -125,7 +130,7 @@ namespace Devart.Data.SqlServer
         private void DetachEventHandler()
         {
             m_onChangeRefCount--;
-            if (m_onChangeRefCount <= 0)
+            if (m_onChangeRefCount <= 0 && (m_dependency != null || m_disposed))
                 NativeDependency.OnChange -= m_sqlOnChange;
         }
 
@@ -154,7 +159,7 @@ namespace Devart.Data.SqlServer
 
         public event OnChangeEventHandler OnChange
         {
-            // Attach runs first, so if there is no native dependency the throw leaves m_onChange
+            // Attach runs first, so if the object is disposed the throw leaves m_onChange
             // unchanged.
             add
             {
