@@ -113,10 +113,10 @@ namespace Devart.Data.SqlServer
                     return true;
                 if (this.State == 1)
                 {
-                    if (this.Class == 10 && this.ErrorCode == ERROR_WSAECONNRESET)
+                    if (this.Class == 10 && this.Number == ERROR_WSAECONNRESET)
                         return true;
                     if (this.Class == 16)
-                        switch (this.ErrorCode)
+                        switch (this.Number)
                         {
                             case ERROR_MAXNETERROR:
                             case ERROR_WSAECONNRESET:
