@@ -71,7 +71,7 @@ namespace Devart.Data.SqlServer
     public override void Close()
     {
       FlushData();
-      if (useTransactionInternal && batchSize == 0 && transaction != null)
+      if (useTransactionInternal && transaction != null && !transaction.IsUsed)
         transaction.Commit();
       UnPrepare();
     }
