@@ -435,8 +435,8 @@ namespace Devart.Data.SqlServer
 
         while (token.TokenType != SqlTokenType.End)
         {
-          // OPTION, FOR, WITH, UNION or COMPUTE end the condition at any depth of parentheses.
-          if (!CheckId(token.Code))
+          // OPTION, FOR, WITH, UNION or COMPUTE end the condition outside parentheses.
+          if (parenthesisCount == 0 && !CheckId(token.Code))
             return true;
 
           switch (token.TokenType)
