@@ -7,11 +7,11 @@ using System.Text;
 /// </summary>
 internal class MultipartNameParser
 {
-    internal const int ServerPart = 1;
+    internal const int ServerPart = 0;
     private const int MaxParts = 4;
-    internal const int DatabasePart = 2;
-    internal const int ObjectPart = 0;
-    internal const int OwnerPart = 3;
+    internal const int DatabasePart = 1;
+    internal const int ObjectPart = 3;
+    internal const int OwnerPart = 2;
 
     private enum ParseState
     {
