@@ -280,8 +280,8 @@ internal class NativeInnerConnection : ConnectionBase
 		{
 			proxy = this.ConnectionProxy;
 		}
-		// An open failure is reported to the proxy and traced, not re-thrown. base.OpenConnection
-		// still runs afterwards.
+		// An open failure is reported to the proxy, traced and re-thrown, so base.OpenConnection
+		// does not run.
 		if (CurrentState == System.Data.ConnectionState.Closed)
 		{
 			try
@@ -296,6 +296,7 @@ internal class NativeInnerConnection : ConnectionBase
 					proxy.HandleZombiedTransaction();
 				}
 				Devart.Data.SqlServer.SqlMonitor.TraceError(e, this);
+				throw;
 			}
 		}
 		base.OpenConnection();
