@@ -157,10 +157,11 @@ internal abstract class SelectCollectionClause : SelectStatementClause
         for (int i = start; i < Collection.Count; i++)
         {
             SelectStatementToken token = (SelectStatementToken)Collection[i];
+            if (!token.Enabled)
+                continue;
             if (j == collectionIndex)
                 return token;
-            if (token.Enabled)
-                j++;
+            j++;
         }
         throw new ArgumentException(ResourceMessages.GetString("Collection_ParsePosition"));
     }
