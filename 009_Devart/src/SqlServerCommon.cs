@@ -60,7 +60,7 @@ internal class PreparedStatement : IDisposable
 
     void IDisposable.Dispose()
     {
-        this.ReleaseResources(false);
+        this.ReleaseResources(true);
     }
 
     ~PreparedStatement()
@@ -669,7 +669,7 @@ internal class PageModeStatement : PreparedStatement
             case SqlType.UniqueIdentifier:
                 string valueAsString = Convert.ToString(value);
                 valueAsString = valueAsString.Replace("\'", "\'\'");
-                return "\'" + valueAsString + "\'";
+                return (prm.SqlType == SqlType.NChar || prm.SqlType == SqlType.NText || prm.SqlType == SqlType.NVarChar || prm.SqlType == SqlType.Xml ? "N\'" : "\'") + valueAsString + "\'";
             case SqlType.Bit:
             case SqlType.SmallInt:
             case SqlType.Int:
@@ -686,8 +686,8 @@ internal class PageModeStatement : PreparedStatement
                 // current culture.
                 return "\'" + Convert.ToDateTime(value).ToString("G", System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat) + "\'";
             case SqlType.SmallDateTime:
-                // The invariant "d" pattern keeps only the date, so the time of day is dropped.
-                return "\'" + Convert.ToDateTime(value).ToString("d", System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat) + "\'";                
+                // The invariant "G" pattern keeps both the date and the time of day.
+                return "\'" + Convert.ToDateTime(value).ToString("G", System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat) + "\'";                
         }            
         throw new ArgumentException(String.Format("SqlType.{0} is not supported as a parameter in page mode.",
             prm.SqlType));
