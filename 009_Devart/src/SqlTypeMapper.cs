@@ -45,7 +45,7 @@ class SqlTypeMapper
   /// <summary>
   /// Maps the provider type to the generic DbType. Several server types share a DbType, so
   /// ToSqlType does not reverse this. For example, Bit goes to Byte and Real to Double, while
-  /// ToSqlType sends Boolean to Bit and Double to Real. Unlisted types throw NotSupportedException.
+  /// ToSqlType sends Boolean to Bit and Double to Float. Unlisted types throw NotSupportedException.
   /// </summary>
   internal static DbType ToDbType(SqlType sqlType)
   {
@@ -141,7 +141,7 @@ class SqlTypeMapper
       case DbType.Decimal:
         return SqlType.Decimal;
       case DbType.Double:
-        return SqlType.Real;
+        return SqlType.Float;
       case DbType.Guid:
         return SqlType.UniqueIdentifier;
       case DbType.Int16:
@@ -643,13 +643,13 @@ class SqlTypeMapper
   /// <summary>
   /// Unsigned types widen to the next signed type that can hold them: ushort to Int, uint to
   /// BigInt. ulong also maps to BigInt, even though values above long.MaxValue do not fit. SByte
-  /// maps to TinyInt, so negative values cannot be stored there. Unmatched types, including arrays
+  /// maps to SmallInt, so negative values also fit. Unmatched types, including arrays
   /// other than byte[] and char[], default to VarChar.
   /// </summary>
   public static SqlType GetSqlTypeFromType(Type type)
   {
     if (type == typeof(SByte))
-      return SqlType.TinyInt;
+      return SqlType.SmallInt;
     if (type == typeof(byte))
       return SqlType.TinyInt;
     if (type == typeof(byte[]))
@@ -763,6 +763,8 @@ class SqlTypeMapper
       case SqlType.Bit:
         return System.Convert.ToBoolean(nativeValue);
       case SqlType.Char:
+        if (nativeValue is Char[])
+          return new String((Char[])nativeValue);
         return System.Convert.ToString(nativeValue);
       case SqlType.DateTime:
       case SqlType.SmallDateTime:
@@ -794,10 +796,10 @@ class SqlTypeMapper
           return n2;
         return System.Convert.ToInt32(nativeValue, CultureInfo.InvariantCulture.NumberFormat);
       case SqlType.NChar:
-        return System.Convert.ToString(nativeValue);
       case SqlType.NText:
-        return System.Convert.ToString(nativeValue);
       case SqlType.NVarChar:
+        if (nativeValue is Char[])
+          return new String((Char[])nativeValue);
         return System.Convert.ToString(nativeValue);
       case SqlType.Real:
         float ni1;
@@ -817,6 +819,8 @@ class SqlTypeMapper
           return ni;
         return System.Convert.ToInt16(nativeValue, CultureInfo.InvariantCulture.NumberFormat);
       case SqlType.Text:
+        if (nativeValue is Char[])
+          return new String((Char[])nativeValue);
         return System.Convert.ToString(nativeValue);
       case SqlType.Timestamp:
         return (byte[])nativeValue;
