@@ -84,6 +84,8 @@ internal class TreeNode
 			{
 				if (value == null)
 					throw new ArgumentNullException("Parent");
+				if (parent != null)
+					parent.Children.Remove(this);
 				parent = value;
 				parent.Children.Add(this);
 			}
