@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Net;
 
 using Devart.SytaTor.Integration.Interfaces;
 
@@ -124,8 +125,8 @@ namespace Devart.SytaTor.Integration
 
         /// <summary>
         /// Takes the "Data Source" value and keeps only the part before the first dot, e.g.
-        /// "srv.corp" gives "srv". A source that starts with a dot, such as ".", gives an empty
-        /// string, which every node name starts with.
+        /// "srv.corp" gives "srv". A source that starts with a dot, such as ".", or that is an IP
+        /// address is kept whole.
         /// </summary>
         protected virtual string GetRootNodeName(string connectionString)
         {
@@ -137,8 +138,9 @@ namespace Devart.SytaTor.Integration
             var res = (string)cs["Data Source"];
             var specialCharacters = new char[] { '.' };
             var serverPortArray = res.Split(specialCharacters);
-            // Split always returns at least one element, so this test always holds.
-            if (serverPortArray.Length > 0)
+            IPAddress address;
+            // Split always returns at least one element, so the length test always holds.
+            if (serverPortArray.Length > 0 && serverPortArray[0].Length > 0 && !IPAddress.TryParse(res.Split(',', '\\')[0], out address))
                 res = serverPortArray[0];
 
             return res;
@@ -180,7 +182,7 @@ namespace Devart.SytaTor.Integration
 
                 // The path must be deep enough for an object type four steps below the catalogs
                 // step before the linked-server folder is inserted.
-                if (typeServer.NextPath.NextPath != null && typeServer.NextPath.NextPath.NextPath.NextPath != null)
+                if (typeServer.NextPath != null && typeServer.NextPath.NextPath != null && typeServer.NextPath.NextPath.NextPath != null && typeServer.NextPath.NextPath.NextPath.NextPath != null)
                 {
                     var nextType = typeServer.NextPath.NextPath.NextPath.NextPath.PathValue.ToString();
 
