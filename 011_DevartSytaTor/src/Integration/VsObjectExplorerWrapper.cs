@@ -211,9 +211,9 @@ namespace Devart.SytaTor.Integration
         
         public override void Unadvise(uint cookie)
         {
-            // RemoveAt shifts later handlers down, so cookies issued after this one no longer
+            // The slot is cleared rather than removed, so cookies issued after this one still
             // match their index.
-            eventHandlers.RemoveAt((int)cookie);
+            eventHandlers[(int)cookie] = null;
 
             // Removes this object's reflected event handler from the native hierarchy.
             SubscribeToUpdateEvent(false);
@@ -234,6 +234,8 @@ namespace Devart.SytaTor.Integration
                 IVsPackage package;
                 // Throws when the HRESULT signals failure.
                 ErrorHandler.ThrowOnFailure(vsshell.IsPackageLoaded(ref packageId, out package));
+                if (package == null)
+                    ErrorHandler.ThrowOnFailure(vsshell.LoadPackage(ref packageId, out package));
                 objservice = ((IServiceProvider)package).GetService(Type.GetTypeFromCLSID(ServerExplorerId));
             }
             return objservice;
@@ -420,7 +422,8 @@ namespace Devart.SytaTor.Integration
         {
             foreach (Interfaces.INavigableObjectExplorerEvents eventHandler in eventHandlers)
             {
-                eventHandler.UpdateFinished();
+                if (eventHandler != null)
+                    eventHandler.UpdateFinished();
             }
         }
     }
