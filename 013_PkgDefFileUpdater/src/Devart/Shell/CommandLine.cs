@@ -198,7 +198,7 @@ namespace Devart.Shell
           result.Append(" ");
           if (!string.IsNullOrEmpty(atr.Name))
             result.Append(atr.Name).Append(attributeSign);
-          result.Append(CommandLine.AddQuotes(atr.Value));
+          result.Append(string.IsNullOrEmpty(atr.Value) ? "\"\"" : CommandLine.AddQuotes(atr.Value));
         }
       else
         if (!string.IsNullOrEmpty(Value))
