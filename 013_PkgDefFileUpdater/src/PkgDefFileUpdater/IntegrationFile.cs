@@ -84,7 +84,7 @@ namespace PkgDefFileUpdater
 
       if (line.Contains("\"PkgDefSearchPath\""))
       {
-        int searchIndex = line.IndexOf(Settings.InstallDir);
+        int searchIndex = IndexOfEntry(line, Settings.InstallDir);
         if (Settings.Remove)
         {
           // The test is greater than zero rather than zero or more, because a match at the start
@@ -119,6 +119,20 @@ namespace PkgDefFileUpdater
       }
 
       return result;
+    }
+
+    private static int IndexOfEntry(string line, string entry)
+    {
+      int index = line.IndexOf(entry);
+      while (index >= 0 && index < line.Length)
+      {
+        int end = index + entry.Length;
+        if (index > 0 && (line[index - 1] == ';' || line[index - 1] == '"')
+          && end < line.Length && (line[end] == ';' || line[end] == '"'))
+          return index;
+        index = line.IndexOf(entry, index + 1);
+      }
+      return -1;
     }
   }
 
