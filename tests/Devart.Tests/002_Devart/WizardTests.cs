@@ -39,6 +39,7 @@ namespace Devart.Tests.Wizards
     public bool Valid = true;
     public bool Headless;
     public bool BackOut;
+    public bool DefaultPageRules;
     public UISequenceSteps ProgressSteps = UISequenceSteps.Last | UISequenceSteps.Continue;
     public int Runs;
 
@@ -79,6 +80,8 @@ namespace Devart.Tests.Wizards
 
     protected override bool CanShowPage(bool forward, string currentPageId, string candidateId)
     {
+      if (DefaultPageRules)
+        return base.CanShowPage(forward, currentPageId, candidateId);
       if (candidateId == "progress")
         return forward && (currentPageId == "two" || ImmediateExecution || ExecutionStarted);
       if (candidateId == "finish")
@@ -456,6 +459,23 @@ namespace Devart.Tests.Wizards
 
       Assert.Equal(1, wizard.Runs);
       Assert.Equal(WizardResultState.Successfully | WizardResultState.Succeeded, result.State);
+      wizard.Dispose();
+    }
+
+    [Fact]
+    public void DefaultPageRulesShowEveryPageForward()
+    {
+      TestWizard wizard = new TestWizard { DefaultPageRules = true };
+      List<string> steps = null;
+      Ui.Run(() => wizard.Execute(), f =>
+      {
+        if (!On(wizard, "one"))
+          return false;
+        steps = Ui.Find<ListBox>(f, "lbxPages").Items.Cast<WizardPageInfo>().Select(i => i.Id).ToList();
+        return Ui.Click(f, "btCancel");
+      });
+
+      Assert.Equal(new[] { "one", "two", "progress", "finish" }, steps);
     }
 
     [Fact]

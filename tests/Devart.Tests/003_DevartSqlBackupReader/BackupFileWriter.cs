@@ -255,7 +255,8 @@ namespace Devart.Tests.SqlBackupReader
       w.Write(0x40010008u);
       w.Write(0x04000000u);
       w.Write(0u);
-      w.Write(((ulong)(backup.BackupStart.Date - new DateTime(1900, 1, 1)).Days << 32));
+      // days since 1900 in the high half, the time of day in 1/300 s in the low half
+      w.Write(((ulong)(backup.BackupStart.Date - new DateTime(1900, 1, 1)).Days << 32) | (ulong)(backup.BackupStart.TimeOfDay.Ticks * 3 / 100000));
       w.Write((ushort)backup.CompatibilityLevel);
       w.Write(53256);
       w.Write(backup.MediaFamilyId.ToByteArray());

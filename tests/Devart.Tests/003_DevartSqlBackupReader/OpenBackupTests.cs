@@ -91,6 +91,7 @@ namespace Devart.Tests.SqlBackupReader
           "SELECT OBJECT_NAME(OBJECT_ID('dbo.Customers')), TYPE_NAME(56), DB_NAME(), OBJECT_DEFINITION(OBJECT_ID('dbo.CustomerNames'))").Single();
         Assert.Equal(new object[] { "Customers", "int", "Sample", new SampleDatabaseWriter().ViewDefinition }, values);
         Assert.Equal("SIMPLE", Query(connection, "SELECT recovery_model_desc FROM sys.databases").Single()[0]);
+        Assert.Equal(new SampleBackup().BackupStart, Query(connection, "SELECT create_date FROM sys.databases").Single()[0]);
       }
     }
 

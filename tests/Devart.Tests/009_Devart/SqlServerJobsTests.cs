@@ -87,6 +87,11 @@ namespace Devart.Tests.SqlServer
       command.CommandText = "select [@col] from t where a = @id and b = @id or c = '@text' /* @x */ -- @y\n and d = @Name_2";
 
       Assert.Equal(new[] { "@id", "@Name_2" }, command.Parameters.Cast<SqlParameter>().Select(p => p.ParameterName).ToArray());
+
+      // values given before the text changes stay with their parameters
+      command.Parameters["@id"].Value = 7;
+      command.CommandText = "select * from t where a = @id";
+      Assert.Equal(7, command.Parameters["@id"].Value);
     }
 
     [Fact]
@@ -99,6 +104,8 @@ namespace Devart.Tests.SqlServer
       Assert.Equal("dbo", statement.Tables[0].Schema);
       Assert.Equal("d", statement.Tables[0].Alias);
       Assert.Equal("d.Id > 1", statement.Where);
+      Assert.Equal("Id in (select Id from u union select Id from v)",
+        SqlSelectStatement.Parse("select * from t where Id in (select Id from u union select Id from v) order by Id").Where);
       statement.Where = "d.Id > 2";
       Assert.Equal("select top 5 d.Id, d.Name from dbo.Dept d where d.Id > 2 order by d.Name", statement.ToString());
     }
@@ -144,6 +151,12 @@ namespace Devart.Tests.SqlServer
       parameter.DbType = DbType.Currency;
       Assert.Equal(SqlType.Money, parameter.SqlType);
       Assert.Equal(DbType.Currency, parameter.DbType);
+      parameter.DbType = DbType.Double;
+      parameter.Value = 0.1;
+      Assert.Equal(0.1, parameter.Value);
+      parameter.SqlType = SqlType.NChar;
+      parameter.Value = "abc".ToCharArray();
+      Assert.Equal("abc", parameter.Value);
       Assert.Equal(SqlDbType.NVarChar, SqlTypeMapper.ToSqlDbType(SqlTypeMapper.FromSqlDbType(SqlDbType.NVarChar)));
     }
 
@@ -173,6 +186,7 @@ namespace Devart.Tests.SqlServer
       SqlDataAdapter adapter = new SqlDataAdapter("select Id, Code, Name from dbo.Dept", new SqlConnection("Data Source=127.0.0.1"));
       SqlCommandBuilder builder = new SqlCommandBuilder(adapter);
       builder.SetSchemaTable(DeptSchema());
+      builder.UpdatingFields = "Code, Name";
 
       Assert.Equal("INSERT INTO [dbo].[Dept] ([Code], [Name]) VALUES (@p1, @p2)", builder.GetInsertCommand().CommandText);
       SqlCommand update = builder.GetUpdateCommand(true);

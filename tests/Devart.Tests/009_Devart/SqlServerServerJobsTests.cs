@@ -109,6 +109,11 @@ namespace Devart.Tests.SqlServer
         Load(loader, 2, null);
         Load(loader, 3, "nut");
         loader.Close();
+
+        // a loader closed without rows leaves no transaction open
+        loader.Open();
+        loader.Close();
+        connection.BeginTransaction().Commit();
       }
 
       Assert.Equal(3, Convert.ToInt32(Plain("select count(*) from Item")));

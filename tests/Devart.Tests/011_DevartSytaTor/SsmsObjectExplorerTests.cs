@@ -65,6 +65,15 @@ namespace Devart.Tests.Integration
         }
 
         [Fact]
+        public void AnIpAddressServerIsMatchedWhole()
+        {
+            control.AddServer("Data Source=10.0.0.1\\EXPRESS", 13);
+            control.AddServer("Data Source=10.9.9.9", 13);
+
+            Assert.Equal("10.0.0.1\\EXPRESS", explorer.GetRootNode(IntegrationHost.Path("Data Source=10.0.0.1\\EXPRESS")).Name);
+        }
+
+        [Fact]
         public void DdlTriggersAreSearchedInTwoFolders()
         {
             explorer.GetRootNode(IntegrationHost.Path(Server));

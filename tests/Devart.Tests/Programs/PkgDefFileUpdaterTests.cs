@@ -91,6 +91,13 @@ namespace Devart.Tests.Programs
 
         runner.Run(Program, "/file ./devenv.pkgdef /installdir C:\\\\P /idetype VS2015 /remove");
         Assert.Equal("\"PkgDefSearchPath\"=\"$ApplicationExtensionsFolder$;$RootFolder$\\Common7;\"", File.ReadAllLines(file)[1]);
+
+        // another folder that starts with the same path is neither taken for it nor cut
+        File.WriteAllText(file, "[$Initialization$]\n\"PkgDefSearchPath\"=\"$ApplicationExtensionsFolder$;C:\\P2\"\n");
+        runner.Run(Program, "/file ./devenv.pkgdef /installdir C:\\\\P /idetype VS2015");
+        Assert.Equal("\"PkgDefSearchPath\"=\"$ApplicationExtensionsFolder$;C:\\P2;C:\\P;\"", File.ReadAllLines(file)[1]);
+        runner.Run(Program, "/file ./devenv.pkgdef /installdir C:\\\\P /idetype VS2015 /remove");
+        Assert.Equal("\"PkgDefSearchPath\"=\"$ApplicationExtensionsFolder$;C:\\P2;\"", File.ReadAllLines(file)[1]);
       }
     }
 

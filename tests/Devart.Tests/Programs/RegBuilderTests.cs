@@ -54,10 +54,11 @@ namespace Devart.Tests.Programs
           "#if B\n\"b\"=\"1\"\n#elif A\n\"elif\"=\"1\"\n#else\n\"else\"=\"1\"\n#endif\n" +
           "#define X\n#undef A\n" +
           "#if X && !A\n\"defined\"=\"1\"\n#endif\n" +
-          "#if A | B\n\"bad-operator\"=\"1\"\n#endif\n");
+          "#if A | B\n\"bad-operator\"=\"1\"\n#endif\n" +
+          "#define \tY\n#undef  C\n#if Y && !C\n\"blanks\"=\"1\"\n#endif\n");
         runner.Run(Program, "/i in.txt /d A C /o out.reg /head");
 
-        Assert.Equal(Lines("h", "\"or-and\"=\"1\"", "\"not-group\"=\"1\"", "\"elif\"=\"1\"", "\"defined\"=\"1\""),
+        Assert.Equal(Lines("h", "\"or-and\"=\"1\"", "\"not-group\"=\"1\"", "\"elif\"=\"1\"", "\"defined\"=\"1\"", "\"blanks\"=\"1\""),
           File.ReadAllText(runner.PathOf("out.reg"), Encoding.Unicode));
       }
     }
@@ -96,6 +97,11 @@ namespace Devart.Tests.Programs
         byte[] bytes = File.ReadAllBytes(runner.PathOf("utf8.reg"));
         Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, new[] { bytes[0], bytes[1], bytes[2] });
         Assert.EndsWith(Lines("\"Name\"=\"Ä\""), File.ReadAllText(runner.PathOf("utf8.reg"), Encoding.UTF8));
+
+        File.WriteAllText(runner.PathOf("be.txt"), "h\n\"Name\"=\"Ä\"\n", Encoding.BigEndianUnicode);
+        runner.Run(Program, "/i be.txt /o be.reg /enc");
+        bytes = File.ReadAllBytes(runner.PathOf("be.reg"));
+        Assert.Equal(new byte[] { 0xFE, 0xFF }, new[] { bytes[0], bytes[1] });
       }
     }
 
