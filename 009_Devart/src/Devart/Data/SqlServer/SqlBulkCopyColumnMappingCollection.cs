@@ -24,9 +24,9 @@ namespace Devart.Data.SqlServer
 		/// Internal, so a collection is only ever created by SqlBulkCopy, and the reference is
 		/// always supplied there.
 		/// </summary>
-		internal SqlBulkCopyColumnMappingCollection(SqlBulkCopy A_0)
+		internal SqlBulkCopyColumnMappingCollection(SqlBulkCopy bulkCopy)
 		{
-            bulkCopy = A_0;
+            this.bulkCopy = bulkCopy;
 		}
 
         /// <summary>
