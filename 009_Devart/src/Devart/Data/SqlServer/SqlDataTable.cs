@@ -414,10 +414,10 @@ namespace Devart.Data.SqlServer
     /// </summary>
     protected override void CreateColumnsInternal(bool throwOnEmptySchemaTable) {
       base.CreateColumnsInternal(throwOnEmptySchemaTable);
-      DataTable fSchemaTable = GetSchemaTable();
-      if (fSchemaTable == null)
+      DataTable schema = GetSchemaTable();
+      if (schema == null)
         return;
-      foreach (DataRow row in fSchemaTable.Rows)
+      foreach (DataRow row in schema.Rows)
         if (row[SchemaTableColumn.IsKey] is bool && (bool)(row[SchemaTableColumn.IsKey]) &&
             row[SchemaTableColumn.AllowDBNull] is bool && (bool)(row[SchemaTableColumn.AllowDBNull])) {
           string columnName = row[SchemaTableColumn.ColumnName] as string;
