@@ -1171,27 +1171,27 @@ namespace Devart.Data.SqlServer
             string[] objParts = MultipartNameParser.ParseMultipartName(CommandText,
               "[\"", "]\"", "SQL_SqlCommandCommandText", false);
 
-            if (Utils.IsEmpty(objParts[3]))
+            if (Utils.IsEmpty(objParts[MultipartNameParser.ObjectPart]))
               throw new InvalidOperationException(ResourceMessages.GetString("NoStoredProcedureExists", CommandText));
 
             SqlCommand cmd = null;
             StringBuilder sql = new StringBuilder();
 
             bool version8 = SqlUtils.IsServer2005OrLater(this.Connection.ServerVersion);
-            bool hasDatabaseOrSchema = (!Utils.IsEmpty(objParts[2]));
+            bool hasDatabaseOrSchema = (!Utils.IsEmpty(objParts[MultipartNameParser.OwnerPart]));
 
-            if (!Utils.IsEmpty(objParts[0]))
+            if (!Utils.IsEmpty(objParts[MultipartNameParser.ServerPart]))
             {
-              SqlUtils.AppendBracketed(sql, objParts[0]);
+              SqlUtils.AppendBracketed(sql, objParts[MultipartNameParser.ServerPart]);
               sql.Append(".");
             }
 
-            if (Utils.IsEmpty(objParts[1]))
-              objParts[1] = this.Connection.Database;
+            if (Utils.IsEmpty(objParts[MultipartNameParser.DatabasePart]))
+              objParts[MultipartNameParser.DatabasePart] = this.Connection.Database;
 
             if (version8 || hasDatabaseOrSchema)
             {
-              SqlUtils.AppendBracketed(sql, objParts[1]);
+              SqlUtils.AppendBracketed(sql, objParts[MultipartNameParser.DatabasePart]);
               sql.Append(".");
             }
 
@@ -1210,7 +1210,7 @@ namespace Devart.Data.SqlServer
             cmd.CommandType = CommandType.StoredProcedure;
             GetDeriveParameters_FillDeriveProcCommandParams(cmd, objParts);
 
-            ArrayList param_list = GetDeriveParameters_ExecuteDeriveProcCommand(cmd, objParts[3]);
+            ArrayList param_list = GetDeriveParameters_ExecuteDeriveProcCommand(cmd, objParts[MultipartNameParser.ObjectPart]);
 
             // When no rows come back on 2005 and later, the name is looked up as a definition,
             // split into three parts and queried again. Still no rows means the procedure is
@@ -1219,7 +1219,7 @@ namespace Devart.Data.SqlServer
             {
               if (version8)
               {
-                string propDef = GetPropertyDefinition(this.Connection, objParts[3]);
+                string propDef = GetPropertyDefinition(this.Connection, objParts[MultipartNameParser.ObjectPart]);
                 if (propDef != null)
                 {
                   string[] parseDef = SqlUtils.SplitMultipartName(propDef);
@@ -1274,14 +1274,14 @@ namespace Devart.Data.SqlServer
     {
       cmd.Parameters.Add(new SqlParameter("@procedure_name", SqlType.NVarChar, 255));
       object group;
-      string procName = SqlUtils.StripSizeSuffix(objParts[3], out group);
+      string procName = SqlUtils.StripSizeSuffix(objParts[MultipartNameParser.ObjectPart], out group);
       cmd.Parameters[0].Value = procName;
 
       if (group != null)
         cmd.Parameters.Add(new SqlParameter("@group_number", SqlType.Int)).Value = group;
 
-      if (!Utils.IsEmpty(objParts[2]))
-        cmd.Parameters.Add(new SqlParameter("@procedure_schema", SqlType.NVarChar, 255)).Value = SqlUtils.UnbracketAndUnescape(objParts[2]);
+      if (!Utils.IsEmpty(objParts[MultipartNameParser.OwnerPart]))
+        cmd.Parameters.Add(new SqlParameter("@procedure_schema", SqlType.NVarChar, 255)).Value = SqlUtils.UnbracketAndUnescape(objParts[MultipartNameParser.OwnerPart]);
     }
 
     /// <summary>
