@@ -137,11 +137,11 @@ namespace Devart.SytaTor.Integration
             // indexer does not return null for a missing key.
             var res = (string)cs["Data Source"];
             var specialCharacters = new char[] { '.' };
-            var serverPortArray = res.Split(specialCharacters);
+            var nameParts = res.Split(specialCharacters);
             IPAddress address;
             // Split always returns at least one element, so the length test always holds.
-            if (serverPortArray.Length > 0 && serverPortArray[0].Length > 0 && !IPAddress.TryParse(res.Split(',', '\\')[0], out address))
-                res = serverPortArray[0];
+            if (nameParts.Length > 0 && nameParts[0].Length > 0 && !IPAddress.TryParse(res.Split(',', '\\')[0], out address))
+                res = nameParts[0];
 
             return res;
         }
