@@ -64,7 +64,7 @@ namespace Devart.Data.SqlServer
     }
 
     /// <summary>
-    /// With BatchSize 0 the internal transaction is committed only here, because BatchCompleted
+    /// The internal transaction is committed here unless a batch already ended it: BatchCompleted
     /// commits per batch only for a nonzero BatchSize. UnPrepare then resets all state so the
     /// loader can be opened again.
     /// </summary>
