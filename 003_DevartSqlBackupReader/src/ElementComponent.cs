@@ -22,8 +22,7 @@ namespace Devart.SqlBackupReader
 			is_final_extension = 256,
 			is_final_restriction = 512,
 			/// <summary>
-			/// 18 is is_abstract together with must_be_qualified. abstract="true" is written only
-			/// when both bits are set.
+			/// 18 is is_abstract together with must_be_qualified.
 			/// </summary>
 			is_abstract_and_must_be_qualified = 18,
 			/// <summary>
@@ -92,7 +91,7 @@ namespace Devart.SqlBackupReader
 					writer.WriteAttributeString("form", "qualified");
 				if ((Status & ElementComponent.ElementStatus.is_nillable) != 0)
 					writer.WriteAttributeString("nillable", "true");
-				if ((Status & ElementComponent.ElementStatus.is_abstract_and_must_be_qualified) == ElementComponent.ElementStatus.is_abstract_and_must_be_qualified)
+				if ((Status & ElementComponent.ElementStatus.is_abstract) != 0)
 					writer.WriteAttributeString("abstract", "true");
 			}
 			if (derivation == 'S')

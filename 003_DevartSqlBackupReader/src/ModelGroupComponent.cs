@@ -72,14 +72,11 @@ namespace Devart.SqlBackupReader
 
     public override void Write(XmlWriter writer)
     {
-      bool gotModelGroupReference = false;
-
       if (!string.IsNullOrEmpty(Name))
       {
         writer.WriteStartElement("xsd:group");
-        // Records that an xsd:group was opened, so it is closed before the compositor starts and
-        // the compositor is written as a sibling, not a child.
-        gotModelGroupReference = true;
+        // The compositor below is written inside the open xsd:group; XmlComponentNode.WriteNode
+        // closes both.
         writer.WriteAttributeString(ComponentAttributeName(), this.GetComponentName(!this.HasScopingComponent, this.Cache));
         if (this.HasScopingComponent)
         {
@@ -112,9 +109,6 @@ namespace Devart.SqlBackupReader
 
       if (elementName != null)
       {
-        if (gotModelGroupReference)
-          writer.WriteEndElement();
-
         writer.WriteStartElement(elementName);
 
         if (this.ComponentPlacement != null)

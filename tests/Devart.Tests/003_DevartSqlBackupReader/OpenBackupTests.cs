@@ -108,6 +108,10 @@ namespace Devart.Tests.SqlBackupReader
           "<xsd:maxLength value=\"10\" /></xsd:restriction></xsd:simpleType></xsd:schema>",
           Query(connection, "SELECT XML_SCHEMA_NAMESPACE(N'dbo', N'MyCollection')").Single()[0]);
         Assert.Equal(DBNull.Value, Query(connection, "SELECT XML_SCHEMA_NAMESPACE(N'dbo', N'Missing')").Single()[0]);
+        Assert.Equal("<xsd:schema xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:t=\"urn:groups\" targetNamespace=\"urn:groups\">" +
+          "<xsd:element name=\"base\" abstract=\"true\" /><xsd:group name=\"grp\"><xsd:sequence>" +
+          "<xsd:element name=\"item\" form=\"qualified\" /></xsd:sequence></xsd:group></xsd:schema>",
+          Query(connection, "SELECT XML_SCHEMA_NAMESPACE(N'dbo', N'Groups')").Single()[0]);
       }
     }
 

@@ -209,22 +209,30 @@ namespace Devart.Tests.SqlBackupReader
 
       // XML schema collection dbo.MyCollection (id 65536, namespace urn:sample): the simple type
       // code restricts the built-in xsd:string (component 16) to 10 characters, element note has it.
+      // Collection dbo.Groups (id 65600, namespace urn:groups): the named sequence group grp holds
+      // the local element item; element base is abstract.
       Find("sysnsobjs").Rows.AddRange(new[]
       {
         new object[] { (byte)29, 65536, "MyCollection", 1, 0, 0, created, created },
         new object[] { (byte)28, 1, "http://www.w3.org/2001/XMLSchema", 1, 0, 0, created, created },
-        new object[] { (byte)28, 1, "urn:sample", 65536, 0, 0, created, created }
+        new object[] { (byte)28, 1, "urn:sample", 65536, 0, 0, created, created },
+        new object[] { (byte)29, 65600, "Groups", 1, 0, 0, created, created },
+        new object[] { (byte)28, 1, "urn:groups", 65600, 0, 0, created, created }
       });
       Find("sysqnames").Rows.AddRange(new[] { new object[] { 1, 0, 1, "string" }, new object[] { 2, 0, 1, "code" },
-        new object[] { 3, 0, 1, "note" } });
+        new object[] { 3, 0, 1, "note" }, new object[] { 4, 0, 1, "grp" }, new object[] { 5, 0, 1, "item" },
+        new object[] { 6, 0, 1, "base" } });
       Find("sysxmlcomponent").Rows.AddRange(new[]
       {
         new object[] { 16, 1, 1, (byte)1, 1, "T", 0, "S", "R", 0, "N", null },
         new object[] { 65537, 65536, 1, (byte)1, 2, "T", 0, "S", "R", 0, "N", null },
-        new object[] { 65538, 65536, 1, (byte)1, 3, "E", 0, "E", "N", 0, "N", null }
+        new object[] { 65538, 65536, 1, (byte)1, 3, "E", 0, "E", "N", 0, "N", null },
+        new object[] { 65601, 65600, 1, (byte)1, 4, "M", 0, "M", "S", 0, "N", null },
+        new object[] { 65602, 65600, 1, (byte)1, 5, "E", 65601, "E", "N", 0, "N", null },
+        new object[] { 65603, 65600, 1, (byte)1, 6, "E", 0, "E", "N", 2, "N", null }
       });
       Find("sysxmlplacement").Rows.AddRange(new[] { new object[] { 65537, 0, 16, 0, 1, 1, null },
-        new object[] { 65538, 1, 65537, 0, 1, 1, null } });
+        new object[] { 65538, 1, 65537, 0, 1, 1, null }, new object[] { 65601, 1, 65602, 0, 1, 1, null } });
       Find("sysxmlfacet").Rows.Add(new object[] { 65537, 1, "LX", (short)0, "10" });
 
       Table colpars = Find("syscolpars");
