@@ -212,7 +212,7 @@ namespace Devart.SqlBackupReader
         if (short.TryParse((string)arg1, out result))
           return result;
       }
-      else if (arg1.GetType() == typeof(long))
+      else if (arg1 is long)
         return (short)(long)arg1;
       return null;
     }
@@ -250,11 +250,9 @@ namespace Devart.SqlBackupReader
       } 
       else 
       {
-        // GetType() is called on a null argument here as well, which throws
-        // NullReferenceException.
-        if (arg1.GetType() == typeof(long))
+        if (arg1 is long)
           return (double)(long)arg1;
-        if (arg1.GetType() == typeof(double))
+        if (arg1 is double)
           return (double)arg1;
       }
       return null;
