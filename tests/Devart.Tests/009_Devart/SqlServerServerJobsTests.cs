@@ -95,6 +95,28 @@ namespace Devart.Tests.SqlServer
     }
 
     [Fact]
+    public void ChangeDatabaseIsRetriedOnANewConnectionWhenTheLostConnectionHandlerAsks()
+    {
+      using (SqlConnection connection = new SqlConnection(connectionString))
+      {
+        connection.Open();
+        connection.LocalFailover = true;
+        int lost = 0;
+        connection.ConnectionLost += (sender, e) => { lost++; e.RetryMode = Devart.Common.RetryMode.Raise; };
+        int port = server.Port;
+        server.Stop();
+        Directory.CreateDirectory(server.DataDirectory);
+        server.Start(port);
+
+        connection.ChangeDatabase("archive");
+
+        Assert.Equal(1, lost);
+        Assert.Equal("archive", connection.Database);
+        Assert.Equal("archive", connection.NativeConnection.Database);
+      }
+    }
+
+    [Fact]
     public void LoaderWritesRowsInBatchesOfItsOwnTransactions()
     {
       Plain("create table Item (Id int primary key, Name nvarchar(50))");

@@ -167,8 +167,7 @@ namespace Devart.Data.SqlServer
 			        RetryMode retryMode = LocalFailoverManager.DoLocalFailoverEvent(this, ConnectionLostCause.ConnectionError,
 			            RetryMode.NoRetry, sqlEx);
 			        
-			        // Any mode other than NoRetry swallows the error and returns without retrying
-			        // the switch; unlike BeginTransaction there is no loop here.
+			        // Any mode other than NoRetry repeats the switch on the reopened connection.
 			        if (retryMode == RetryMode.NoRetry)
 			        {
 			            // Throws the converted exception when conversion produced a new object,
@@ -177,6 +176,7 @@ namespace Devart.Data.SqlServer
 			                throw sqlEx;
 			            throw;
 			        }
+			        ChangeDatabase(databaseName);
 			    }
 			}
 		}
