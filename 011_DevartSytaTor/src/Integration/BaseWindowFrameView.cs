@@ -216,8 +216,6 @@ namespace Devart.SytaTor.Integration
 
         string CheckCurrentConnection()
         {            
-            // Checking resets the flag, so later reads return the cached connection string.
-            checkConnection = false;
             string ret = null;
             if (ConnectionType == ViewConnectionType.Native)
             {
@@ -285,6 +283,8 @@ namespace Devart.SytaTor.Integration
         {
             if (checkConnection)
             {
+                // Checking here resets the flag, so later reads return the cached connection string.
+                checkConnection = false;
                 currentConnection = CheckCurrentConnection();
             }
 

@@ -48,6 +48,12 @@ namespace Devart.Tests.Integration
             Assert.Equal(ViewConnectionType.Native, view.ConnectionType);
             Assert.Equal("Data Source=srv01;Initial Catalog=AdventureWorks;Integrated Security=True", view.GetCurrentConnectionString());
             Assert.Equal("AdventureWorks", view.GetCurrentDatabase());
+
+            // the database read first leaves the connection to be read
+            IWindowFrameView fresh = host.Factory.CreateWindowFrameView(typeof(VsWindowFrameView).GUID);
+            fresh.Initialize(new WindowFrame(document));
+            Assert.Equal("AdventureWorks", fresh.GetCurrentDatabase());
+            Assert.Equal("Data Source=srv01;Initial Catalog=AdventureWorks;Integrated Security=True", fresh.GetCurrentConnectionString());
         }
 
         [Fact]
